@@ -1,0 +1,1063 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data.SQLite;
+using System.Data.Sql;
+using System.Text.RegularExpressions;
+using GARDERO.allclass;
+
+namespace GARDERO
+{
+	public partial class add_new_renw : System.Windows.Forms.Form
+	{
+		public Regex regex = new Regex("^[0-9]*[0-9][0-9]*$");
+		private allclass.classtreefill classauto = new allclass.classtreefill();
+		public int add_beifrw = 0;
+		private TabControl tabControl1;
+		private TabPage jibpz;
+		private GroupBox groupBox4;
+		private RichTextBox richTextBox1;
+		private GroupBox groupBox_jibpz;
+		private TextBox textBox_wjorml;
+		private Button button_wjj;
+		private ComboBox comboBox_beifd;
+		private Label label3;
+		private Button button1;
+		private TextBox textBox_befwj;
+		private TextBox textBox_beifmc;
+		private Label label2;
+		private Label label1;
+		private TabPage ftppz;
+		private GroupBox groupBox5;
+		private RichTextBox richTextBox2;
+		private GroupBox groupBox2;
+		private DateTimePicker dateTimePicker_zhixtime;
+		private Label label9;
+		private RadioButton radio_buys;
+		private RadioButton radio_yas;
+		private Label label_zhixzq;
+		private TextBox textBox_zhouq;
+		private Label label_baocdays;
+		private TextBox textBox_baocdays;
+		private Label label6;
+		private Label label5;
+		private Label label4;
+		private TabPage beifbd;
+		private GroupBox groupBox6;
+		private RichTextBox richTextBox3;
+		private GroupBox groupBox1;
+		private TextBox textBox_bend;
+		private Label label11;
+		private Button button_bendll;
+		private TabPage beifftp;
+		private GroupBox groupBox7;
+		private RichTextBox richTextBox4;
+		private GroupBox groupBox3;
+		private Label label18;
+		private Button button_ftptest;
+		private Label label17;
+		private Label label16;
+		private Label label15;
+		private TextBox textBox_duank;
+		private Label label14;
+		private TextBox textBox_ftppwd;
+		private TextBox textBox_ftpuser;
+		private TextBox textBox_ftpip;
+		private Label label13;
+		private Label label12;
+		private Label label10;
+		private Button button4;
+		private Button button_savepz;
+
+		public int rsresult;
+		private System.ComponentModel.IContainer components = null;
+		private main frm1;
+
+		public add_new_renw(main frm)
+		{
+			frm1 = frm;
+			InitializeComponent();
+		}
+		private void add_new_renw_Load(object sender, System.EventArgs e)
+		{
+			this.comboBox_beifd.SelectedIndex = 0;
+			tabControl1.SelectTab("jibpz");
+			radio_buys.Enabled = false;
+			richTextBox1.Text = "备份本地，建议备份到其他独立的盘片硬盘上，备份到FTP建议备份到局域网FTP，外网由于网速等原因数据传递时间不好估计！\n";
+			richTextBox2.Text = "保存周期建议每天执行一次，各任务间根据备份内容大小要给足够的时间间隔，否则会大量占用CPU与内存！\n";
+			richTextBox4.Text = "建议使用局域网FTP服务器，以保证备份成功率与备份速度！\n";
+			richTextBox3.Text = "本地备份，建议备份到非操作系统盘符，或者另一块独立硬盘，以保证数据安全性！\n";
+		}
+		private void label2_Click(object sender, System.EventArgs e)
+		{
+		}
+		private void comboBox_beifd_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (this.comboBox_beifd.Text.Trim() == "本地计算机")
+			{
+				this.beifftp.Parent = null;
+				this.beifbd.Parent = this.tabControl1;
+				this.richTextBox3.Text = "如备份内容较大，任务间时间间隔要足够长，否则系统会占用大量CPU压缩、COPY、删除数据而影响系统性能或备份失败!\n";
+			}
+			else
+			{
+				if (this.comboBox_beifd.Text.Trim() == "FTP服务器")
+				{
+					this.beifftp.Parent = this.tabControl1;
+					this.beifbd.Parent = null;
+					this.richTextBox4.Text = "如备份到远程FTP，任务间隔时间一定要足够长，否则系统会占用大量CPU压缩、上传、删除数据而影响系统性能或备份失败!\n";
+				}
+			}
+		}
+		private void button4_Click(object sender, System.EventArgs e)
+		{
+			this.Close();
+		}
+		private void textBox_baocdays_TextChanged(object sender, System.EventArgs e)
+		{
+			this.label_baocdays.Text = "备份压缩包大于[" + this.textBox_baocdays.Text.Trim() + "]天数后自动删除!";
+		}
+		private void textBox_zhouq_TextChanged(object sender, System.EventArgs e)
+		{
+			this.label_zhixzq.Text = "每[" + this.textBox_zhouq.Text.Trim() + "]天执行一次备份任务;";
+		}
+		private void textBox_baocdays_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_baocdays.Text.Length < 3) || Convert.ToInt16(e.KeyChar) == 8))
+			{
+				e.Handled = true;//值不显示 
+				this.richTextBox2.AppendText("\n保存天数不能大于3位，且必须为半角数字！\n");
+			}
+		}
+		private void textBox_zhouq_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_zhouq.Text.Length < 3) || Convert.ToInt16(e.KeyChar) == 8))
+			{
+				e.Handled = true;//值不显示 
+				this.richTextBox2.AppendText("\n执行周期不能大于3位，且必须为半角数字！\n");
+			}
+		}
+		private void button1_Click(object sender, System.EventArgs e)
+		{
+			OpenFileDialog ofd = new OpenFileDialog();
+			if (ofd.ShowDialog() == DialogResult.OK)
+			{
+				this.textBox_befwj.Text = ofd.FileName;
+				this.textBox_wjorml.Text = "1";
+			}
+		}
+		private void button_wjj_Click(object sender, System.EventArgs e)
+		{
+			FolderBrowserDialog dialog = new FolderBrowserDialog();
+			if (dialog.ShowDialog() == DialogResult.OK)
+			{
+				this.textBox_befwj.Text = dialog.SelectedPath;
+				this.textBox_wjorml.Text = "2";
+			}
+		}
+		private void button_bendll_Click(object sender, System.EventArgs e)
+		{
+			FolderBrowserDialog dialog = new FolderBrowserDialog();
+			if (dialog.ShowDialog() == DialogResult.OK)
+			{
+				this.textBox_bend.Text = dialog.SelectedPath;
+			}
+		}
+
+		private void button_savepz_Click(object sender, System.EventArgs e)
+		{
+			string thisbeifmc = this.textBox_beifmc.Text.Trim();
+			if (thisbeifmc == "")
+			{
+				System.Windows.Forms.MessageBox.Show("请填写备份任务名称");
+				this.tabControl1.SelectTab("jibpz");
+				this.textBox_beifmc.Focus();
+			}
+			else
+			{
+				string thisbeifwj = this.textBox_befwj.Text.Trim();
+				if (thisbeifwj == "")
+				{
+					System.Windows.Forms.MessageBox.Show("请选择备份文件或目录");
+					this.tabControl1.SelectTab("jibpz");
+					this.textBox_befwj.Focus();
+				}
+				else
+				{
+					string thiswjorml = this.textBox_wjorml.Text.Trim();
+					string thisisyanz = this.radio_yas.Text.Trim();
+					string thisisbys = this.radio_buys.Text.Trim();
+
+					int thisbacdays = Convert.ToInt32(this.textBox_baocdays.Text.Trim());
+					if (thisbacdays < 0)
+					{
+						System.Windows.Forms.MessageBox.Show("保存天数不能小于0");
+						this.tabControl1.SelectTab("ftppz");
+						this.textBox_baocdays.Focus();
+					}
+					else
+					{
+						string thiszhouq = this.textBox_zhouq.Text.Trim();
+
+						string thiszhixtime = this.dateTimePicker_zhixtime.Value.ToLongTimeString();
+
+						string thisbeifd = this.comboBox_beifd.Text.Trim();
+						string thisbend = this.textBox_bend.Text.Trim();
+						string thisftpip = this.textBox_ftpip.Text.Trim();
+						string thisftpuser = this.textBox_ftpuser.Text.Trim();
+						string thisftppwd = this.textBox_ftppwd.Text.Trim();
+						string thisftpdk = this.textBox_duank.Text.Trim();
+						if (thisbeifd == "本地计算机")
+						{
+							thisftpip = "";
+							thisftpuser = "";
+							thisftppwd = "";
+							thisbend = this.textBox_bend.Text.Trim();
+							if (thisbend == "")
+							{
+								System.Windows.Forms.MessageBox.Show("本地目录未选择！");
+								this.tabControl1.SelectTab("beifbd");
+								this.textBox_bend.Focus();
+								return;
+							}
+							this.richTextBox3.Text = "备份目录建议空间要足够大，并定期做磁盘整理！\n";
+						}
+						else
+						{
+							if (thisbeifd == "FTP服务器")
+							{
+								thisftpip = this.textBox_ftpip.Text.Trim();
+								thisftpuser = this.textBox_ftpuser.Text.Trim();
+								thisftppwd = this.textBox_ftppwd.Text.Trim();
+								thisftpdk = this.textBox_duank.Text.Trim();
+								if (thisftpip == "")
+								{
+									System.Windows.Forms.MessageBox.Show("请填写FTP的IP地址！");
+									this.tabControl1.SelectTab("beifftp");
+									this.textBox_ftpip.Focus();
+									return;
+								}
+								if (thisftpuser == "")
+								{
+									System.Windows.Forms.MessageBox.Show("请填写FTP的用户名！");
+									this.tabControl1.SelectTab("beifftp");
+									this.textBox_ftpuser.Focus();
+									return;
+								}
+								if (thisftppwd == "")
+								{
+									System.Windows.Forms.MessageBox.Show("请填写FTP的密码！");
+									this.tabControl1.SelectTab("beifftp");
+									this.textBox_ftppwd.Focus();
+									return;
+								}
+							}
+							else
+							{
+								if (thisbeifd == "")
+								{
+									System.Windows.Forms.MessageBox.Show("请选择备份到！");
+									this.comboBox_beifd.Focus();
+									return;
+								}
+							}
+						}
+						connclass dbobj = new connclass();
+						SQLiteConnection dbcon = null;
+						dbcon = dbobj.oledcon();//返回icon对象函数
+						dbcon.Open();
+						string sqlcount = "select count(id) as countid from bfrw where beifwj='" + thisbeifwj.Replace("'", "''") + "' or zhixtime='" + thiszhixtime.Replace("'", "''") + "'";
+						string rscount = frm1.getrwcount(sqlcount, "countid");
+						if (int.Parse(rscount) > 0)
+						{
+							System.Windows.Forms.MessageBox.Show("1、备份文件：" + thisbeifwj + "!\n2、或备份时间：" + thiszhixtime + "已经存在，系统不允许重复，否则无法正常运行！");
+						}
+						else
+						{
+							//增加任务
+
+							string sql = "insert into bfrw([beifname],[beifwj],[beifmb],[zhixtime],[ftpip],[ftpuser],[ftppwd],[fbemail],[emailusername],[emailpwd],[isyanz],[isssl],[smtpnum],[iszip],[baocdays],[addtime],[ftpnum],[wjorml],[beifzq],[bend]) values("
+								+ "@beifname,@beifwj,@beifmb,@zhixtime,@ftpip,@ftpuser,@ftppwd,'','','','','','','1',@baocdays,@addtime,@ftpnum,@wjorml,@beifzq,@bend)";
+							SQLiteCommand cmd = new SQLiteCommand(sql, dbcon);
+							cmd.Parameters.AddWithValue("@beifname", thisbeifmc);
+							cmd.Parameters.AddWithValue("@beifwj", thisbeifwj);
+							cmd.Parameters.AddWithValue("@beifmb", thisbeifd);
+							cmd.Parameters.AddWithValue("@zhixtime", thiszhixtime);
+							cmd.Parameters.AddWithValue("@ftpip", thisftpip);
+							cmd.Parameters.AddWithValue("@ftpuser", thisftpuser);
+							cmd.Parameters.AddWithValue("@ftppwd", thisftppwd);
+							cmd.Parameters.AddWithValue("@baocdays", thisbacdays.ToString());
+							cmd.Parameters.AddWithValue("@addtime", System.DateTime.Now.ToString());
+							cmd.Parameters.AddWithValue("@ftpnum", thisftpdk);
+							cmd.Parameters.AddWithValue("@wjorml", thiswjorml);
+							cmd.Parameters.AddWithValue("@beifzq", thiszhouq);
+							cmd.Parameters.AddWithValue("@bend", thisbend);
+							rsresult = cmd.ExecuteNonQuery();
+							if (rsresult > 0)
+							{
+								System.Windows.Forms.MessageBox.Show("备份任务增加成功", "增加成功");
+								add_beifrw = classauto.filldatagrid(frm1.beifrw);
+								allclass.get_zip checkzip = new allclass.get_zip();
+								checkzip.thisallrw = add_beifrw;
+								checkzip.thisrwarr = this.classauto.getrwarr(add_beifrw);
+								checkzip.check_rw();
+								frm1.tabControl1.TabPages[0].Text = "备份任务[" + add_beifrw + "]个";
+								frm1.label_countrw.Text = "2个备份任务内免费,超过两个请到官网购买,目前共有任务[" + add_beifrw + "]个";
+								dbcon.Close();
+								this.Close();
+							}
+						}
+
+					}
+				}
+			}
+		}
+		private void radio_buys_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.radio_yas.Checked = true;
+			this.radio_buys.Checked = false;
+			this.richTextBox2.AppendText("\n目前只支持压缩备份！\n");
+		}
+		private void radio_yas_Click(object sender, System.EventArgs e)
+		{
+			this.richTextBox2.AppendText("\n暂时只支持压缩后备份！\n");
+		}
+		private void textBox_duank_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_duank.Text.Length < 5) || Convert.ToInt16(e.KeyChar) == 8))
+			{
+				e.Handled = true;//值不显示 
+				this.richTextBox2.AppendText("\n端口必须为半角数字，不能大于5位！\n");
+			}
+		}
+		private void button4_Click_1(object sender, System.EventArgs e)
+		{
+			this.Close();
+		}
+		private void button_ftptest_Click(object sender, System.EventArgs e)
+		{
+			//检测FTP是否正确
+			string thisftpip = this.textBox_ftpip.Text.Trim();
+
+			string strf = thisftpip;
+			string[] strfarr = strf.Split('.');
+			if (strfarr.Length < 4)
+			{
+				System.Windows.Forms.MessageBox.Show("请输入正确的IP地址！");
+			}
+			else
+			{
+				string thisftpuser = this.textBox_ftpuser.Text.Trim();
+				string thisftppwd = this.textBox_ftppwd.Text.Trim();
+				string thisftpdk = this.textBox_duank.Text.Trim();
+				string thisftpml = "alritro.net20121229214623";
+				try
+				{
+					ftpclass.ftpclient ftputil = new ftpclass.ftpclient(new Uri("ftp://" + thisftpip + ":" + thisftpdk), thisftpuser, thisftppwd);
+					if (!ftputil.DirectoryExist(thisftpml))
+					{
+						if (ftputil.MakeDirectory(thisftpml))
+						{
+							richTextBox4.AppendText("目录alritro.net20121229214623创建成功，FTP配置生效！\n");
+							if (ftputil.RemoveDirectory(thisftpml))
+							{
+								richTextBox4.AppendText("目录alritro.net20121229214623删除成功，FTP可以正常使用！\n");
+							}
+							else
+							{
+								richTextBox4.AppendText("目录alritro.net20121229214623删除失败，请检查FTP配置！\n");
+							}
+						}
+						else
+						{
+							richTextBox4.AppendText("目录alritro.net20121229214623创建失败，请检查FTP配置！\n");
+						}
+					}
+				}
+				catch (Exception)
+				{
+					richTextBox4.AppendText("FTP配置失败，请通过IE等测试FTP的IP、用户名、密码、端口、生效后再进行测试！\n");
+				}
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(add_new_renw));
+			this.tabControl1 = new System.Windows.Forms.TabControl();
+			this.jibpz = new System.Windows.Forms.TabPage();
+			this.groupBox4 = new System.Windows.Forms.GroupBox();
+			this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+			this.groupBox_jibpz = new System.Windows.Forms.GroupBox();
+			this.textBox_wjorml = new System.Windows.Forms.TextBox();
+			this.button_wjj = new System.Windows.Forms.Button();
+			this.comboBox_beifd = new System.Windows.Forms.ComboBox();
+			this.label3 = new System.Windows.Forms.Label();
+			this.button1 = new System.Windows.Forms.Button();
+			this.textBox_befwj = new System.Windows.Forms.TextBox();
+			this.textBox_beifmc = new System.Windows.Forms.TextBox();
+			this.label2 = new System.Windows.Forms.Label();
+			this.label1 = new System.Windows.Forms.Label();
+			this.ftppz = new System.Windows.Forms.TabPage();
+			this.groupBox5 = new System.Windows.Forms.GroupBox();
+			this.richTextBox2 = new System.Windows.Forms.RichTextBox();
+			this.groupBox2 = new System.Windows.Forms.GroupBox();
+			this.dateTimePicker_zhixtime = new System.Windows.Forms.DateTimePicker();
+			this.label9 = new System.Windows.Forms.Label();
+			this.radio_buys = new System.Windows.Forms.RadioButton();
+			this.radio_yas = new System.Windows.Forms.RadioButton();
+			this.label_zhixzq = new System.Windows.Forms.Label();
+			this.textBox_zhouq = new System.Windows.Forms.TextBox();
+			this.label_baocdays = new System.Windows.Forms.Label();
+			this.textBox_baocdays = new System.Windows.Forms.TextBox();
+			this.label6 = new System.Windows.Forms.Label();
+			this.label5 = new System.Windows.Forms.Label();
+			this.label4 = new System.Windows.Forms.Label();
+			this.beifbd = new System.Windows.Forms.TabPage();
+			this.groupBox6 = new System.Windows.Forms.GroupBox();
+			this.richTextBox3 = new System.Windows.Forms.RichTextBox();
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.textBox_bend = new System.Windows.Forms.TextBox();
+			this.label11 = new System.Windows.Forms.Label();
+			this.button_bendll = new System.Windows.Forms.Button();
+			this.beifftp = new System.Windows.Forms.TabPage();
+			this.groupBox7 = new System.Windows.Forms.GroupBox();
+			this.richTextBox4 = new System.Windows.Forms.RichTextBox();
+			this.groupBox3 = new System.Windows.Forms.GroupBox();
+			this.label18 = new System.Windows.Forms.Label();
+			this.button_ftptest = new System.Windows.Forms.Button();
+			this.label17 = new System.Windows.Forms.Label();
+			this.label16 = new System.Windows.Forms.Label();
+			this.label15 = new System.Windows.Forms.Label();
+			this.textBox_duank = new System.Windows.Forms.TextBox();
+			this.label14 = new System.Windows.Forms.Label();
+			this.textBox_ftppwd = new System.Windows.Forms.TextBox();
+			this.textBox_ftpuser = new System.Windows.Forms.TextBox();
+			this.textBox_ftpip = new System.Windows.Forms.TextBox();
+			this.label13 = new System.Windows.Forms.Label();
+			this.label12 = new System.Windows.Forms.Label();
+			this.label10 = new System.Windows.Forms.Label();
+			this.button4 = new System.Windows.Forms.Button();
+			this.button_savepz = new System.Windows.Forms.Button();
+			this.tabControl1.SuspendLayout();
+			this.jibpz.SuspendLayout();
+			this.groupBox4.SuspendLayout();
+			this.groupBox_jibpz.SuspendLayout();
+			this.ftppz.SuspendLayout();
+			this.groupBox5.SuspendLayout();
+			this.groupBox2.SuspendLayout();
+			this.beifbd.SuspendLayout();
+			this.groupBox6.SuspendLayout();
+			this.groupBox1.SuspendLayout();
+			this.beifftp.SuspendLayout();
+			this.groupBox7.SuspendLayout();
+			this.groupBox3.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// tabControl1
+			// 
+			this.tabControl1.Controls.Add(this.jibpz);
+			this.tabControl1.Controls.Add(this.ftppz);
+			this.tabControl1.Controls.Add(this.beifbd);
+			this.tabControl1.Controls.Add(this.beifftp);
+			this.tabControl1.Location = new System.Drawing.Point(2, 4);
+			this.tabControl1.Name = "tabControl1";
+			this.tabControl1.SelectedIndex = 0;
+			this.tabControl1.Size = new System.Drawing.Size(453, 291);
+			this.tabControl1.TabIndex = 2;
+			// 
+			// jibpz
+			// 
+			this.jibpz.Controls.Add(this.groupBox4);
+			this.jibpz.Controls.Add(this.groupBox_jibpz);
+			this.jibpz.Location = new System.Drawing.Point(4, 21);
+			this.jibpz.Name = "jibpz";
+			this.jibpz.Padding = new System.Windows.Forms.Padding(3);
+			this.jibpz.Size = new System.Drawing.Size(445, 266);
+			this.jibpz.TabIndex = 0;
+			this.jibpz.Text = "基本配置";
+			this.jibpz.UseVisualStyleBackColor = true;
+			// 
+			// groupBox4
+			// 
+			this.groupBox4.Controls.Add(this.richTextBox1);
+			this.groupBox4.Location = new System.Drawing.Point(3, 111);
+			this.groupBox4.Name = "groupBox4";
+			this.groupBox4.Size = new System.Drawing.Size(439, 149);
+			this.groupBox4.TabIndex = 2;
+			this.groupBox4.TabStop = false;
+			this.groupBox4.Text = "操作提示：";
+			// 
+			// richTextBox1
+			// 
+			this.richTextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.richTextBox1.Location = new System.Drawing.Point(3, 17);
+			this.richTextBox1.Name = "richTextBox1";
+			this.richTextBox1.Size = new System.Drawing.Size(433, 129);
+			this.richTextBox1.TabIndex = 2;
+			this.richTextBox1.Text = "";
+			// 
+			// groupBox_jibpz
+			// 
+			this.groupBox_jibpz.Controls.Add(this.textBox_wjorml);
+			this.groupBox_jibpz.Controls.Add(this.button_wjj);
+			this.groupBox_jibpz.Controls.Add(this.comboBox_beifd);
+			this.groupBox_jibpz.Controls.Add(this.label3);
+			this.groupBox_jibpz.Controls.Add(this.button1);
+			this.groupBox_jibpz.Controls.Add(this.textBox_befwj);
+			this.groupBox_jibpz.Controls.Add(this.textBox_beifmc);
+			this.groupBox_jibpz.Controls.Add(this.label2);
+			this.groupBox_jibpz.Controls.Add(this.label1);
+			this.groupBox_jibpz.Location = new System.Drawing.Point(3, 6);
+			this.groupBox_jibpz.Name = "groupBox_jibpz";
+			this.groupBox_jibpz.Size = new System.Drawing.Size(439, 99);
+			this.groupBox_jibpz.TabIndex = 0;
+			this.groupBox_jibpz.TabStop = false;
+			this.groupBox_jibpz.Text = "基本备份配置";
+			// 
+			// textBox_wjorml
+			// 
+			this.textBox_wjorml.Location = new System.Drawing.Point(319, 71);
+			this.textBox_wjorml.Name = "textBox_wjorml";
+			this.textBox_wjorml.Size = new System.Drawing.Size(27, 21);
+			this.textBox_wjorml.TabIndex = 10;
+			this.textBox_wjorml.Visible = false;
+			// 
+			// button_wjj
+			// 
+			this.button_wjj.Location = new System.Drawing.Point(376, 45);
+			this.button_wjj.Name = "button_wjj";
+			this.button_wjj.Size = new System.Drawing.Size(51, 21);
+			this.button_wjj.TabIndex = 9;
+			this.button_wjj.Text = "备目录";
+			this.button_wjj.UseVisualStyleBackColor = true;
+			this.button_wjj.Click += new System.EventHandler(this.button_wjj_Click);
+			// 
+			// comboBox_beifd
+			// 
+			this.comboBox_beifd.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBox_beifd.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.comboBox_beifd.FormattingEnabled = true;
+			this.comboBox_beifd.Items.AddRange(new object[] {
+			"本地计算机",
+			"FTP服务器"});
+			this.comboBox_beifd.Location = new System.Drawing.Point(68, 71);
+			this.comboBox_beifd.Name = "comboBox_beifd";
+			this.comboBox_beifd.Size = new System.Drawing.Size(90, 20);
+			this.comboBox_beifd.TabIndex = 8;
+			this.comboBox_beifd.SelectedIndexChanged += new System.EventHandler(this.comboBox_beifd_SelectedIndexChanged);
+			// 
+			// label3
+			// 
+			this.label3.AutoSize = true;
+			this.label3.Location = new System.Drawing.Point(19, 74);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(53, 12);
+			this.label3.TabIndex = 7;
+			this.label3.Text = "备份到：";
+			// 
+			// button1
+			// 
+			this.button1.Location = new System.Drawing.Point(319, 45);
+			this.button1.Name = "button1";
+			this.button1.Size = new System.Drawing.Size(51, 21);
+			this.button1.TabIndex = 6;
+			this.button1.Text = "备文件";
+			this.button1.UseVisualStyleBackColor = true;
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			// 
+			// textBox_befwj
+			// 
+			this.textBox_befwj.Location = new System.Drawing.Point(68, 45);
+			this.textBox_befwj.MaxLength = 500;
+			this.textBox_befwj.Name = "textBox_befwj";
+			this.textBox_befwj.ReadOnly = true;
+			this.textBox_befwj.Size = new System.Drawing.Size(245, 21);
+			this.textBox_befwj.TabIndex = 4;
+			// 
+			// textBox_beifmc
+			// 
+			this.textBox_beifmc.Location = new System.Drawing.Point(68, 18);
+			this.textBox_beifmc.MaxLength = 100;
+			this.textBox_beifmc.Name = "textBox_beifmc";
+			this.textBox_beifmc.Size = new System.Drawing.Size(359, 21);
+			this.textBox_beifmc.TabIndex = 3;
+			// 
+			// label2
+			// 
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(7, 48);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(65, 12);
+			this.label2.TabIndex = 1;
+			this.label2.Text = "备份文件：";
+			// 
+			// label1
+			// 
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(7, 21);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(65, 12);
+			this.label1.TabIndex = 0;
+			this.label1.Text = "任务名称：";
+			// 
+			// ftppz
+			// 
+			this.ftppz.Controls.Add(this.groupBox5);
+			this.ftppz.Controls.Add(this.groupBox2);
+			this.ftppz.Location = new System.Drawing.Point(4, 21);
+			this.ftppz.Name = "ftppz";
+			this.ftppz.Padding = new System.Windows.Forms.Padding(3);
+			this.ftppz.Size = new System.Drawing.Size(445, 266);
+			this.ftppz.TabIndex = 1;
+			this.ftppz.Text = "扩展配置";
+			this.ftppz.UseVisualStyleBackColor = true;
+			// 
+			// groupBox5
+			// 
+			this.groupBox5.Controls.Add(this.richTextBox2);
+			this.groupBox5.Location = new System.Drawing.Point(3, 140);
+			this.groupBox5.Name = "groupBox5";
+			this.groupBox5.Size = new System.Drawing.Size(438, 121);
+			this.groupBox5.TabIndex = 17;
+			this.groupBox5.TabStop = false;
+			this.groupBox5.Text = "操作提示：";
+			// 
+			// richTextBox2
+			// 
+			this.richTextBox2.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.richTextBox2.Location = new System.Drawing.Point(3, 17);
+			this.richTextBox2.Name = "richTextBox2";
+			this.richTextBox2.Size = new System.Drawing.Size(432, 101);
+			this.richTextBox2.TabIndex = 2;
+			this.richTextBox2.Text = "";
+			// 
+			// groupBox2
+			// 
+			this.groupBox2.Controls.Add(this.dateTimePicker_zhixtime);
+			this.groupBox2.Controls.Add(this.label9);
+			this.groupBox2.Controls.Add(this.radio_buys);
+			this.groupBox2.Controls.Add(this.radio_yas);
+			this.groupBox2.Controls.Add(this.label_zhixzq);
+			this.groupBox2.Controls.Add(this.textBox_zhouq);
+			this.groupBox2.Controls.Add(this.label_baocdays);
+			this.groupBox2.Controls.Add(this.textBox_baocdays);
+			this.groupBox2.Controls.Add(this.label6);
+			this.groupBox2.Controls.Add(this.label5);
+			this.groupBox2.Controls.Add(this.label4);
+			this.groupBox2.Location = new System.Drawing.Point(3, 6);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new System.Drawing.Size(439, 128);
+			this.groupBox2.TabIndex = 2;
+			this.groupBox2.TabStop = false;
+			this.groupBox2.Text = "扩展配置";
+			// 
+			// dateTimePicker_zhixtime
+			// 
+			this.dateTimePicker_zhixtime.CustomFormat = "HH时mm分ss秒";
+			this.dateTimePicker_zhixtime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.dateTimePicker_zhixtime.Location = new System.Drawing.Point(78, 99);
+			this.dateTimePicker_zhixtime.Name = "dateTimePicker_zhixtime";
+			this.dateTimePicker_zhixtime.ShowUpDown = true;
+			this.dateTimePicker_zhixtime.Size = new System.Drawing.Size(106, 21);
+			this.dateTimePicker_zhixtime.TabIndex = 16;
+			// 
+			// label9
+			// 
+			this.label9.AutoSize = true;
+			this.label9.Location = new System.Drawing.Point(7, 103);
+			this.label9.Name = "label9";
+			this.label9.Size = new System.Drawing.Size(65, 12);
+			this.label9.TabIndex = 14;
+			this.label9.Text = "执行时间：";
+			// 
+			// radio_buys
+			// 
+			this.radio_buys.AutoSize = true;
+			this.radio_buys.Location = new System.Drawing.Point(155, 20);
+			this.radio_buys.Name = "radio_buys";
+			this.radio_buys.Size = new System.Drawing.Size(59, 16);
+			this.radio_buys.TabIndex = 13;
+			this.radio_buys.Text = "不压缩";
+			this.radio_buys.UseVisualStyleBackColor = true;
+			// 
+			// radio_yas
+			// 
+			this.radio_yas.AutoSize = true;
+			this.radio_yas.Checked = true;
+			this.radio_yas.Location = new System.Drawing.Point(78, 21);
+			this.radio_yas.Name = "radio_yas";
+			this.radio_yas.Size = new System.Drawing.Size(71, 16);
+			this.radio_yas.TabIndex = 12;
+			this.radio_yas.TabStop = true;
+			this.radio_yas.Text = "自动压缩";
+			this.radio_yas.UseVisualStyleBackColor = true;
+			// 
+			// label_zhixzq
+			// 
+			this.label_zhixzq.AutoSize = true;
+			this.label_zhixzq.Location = new System.Drawing.Point(126, 75);
+			this.label_zhixzq.Name = "label_zhixzq";
+			this.label_zhixzq.Size = new System.Drawing.Size(149, 12);
+			this.label_zhixzq.TabIndex = 11;
+			this.label_zhixzq.Text = "每[1]天执行一次备份任务;";
+			// 
+			// textBox_zhouq
+			// 
+			this.textBox_zhouq.Location = new System.Drawing.Point(78, 72);
+			this.textBox_zhouq.MaxLength = 50;
+			this.textBox_zhouq.Name = "textBox_zhouq";
+			this.textBox_zhouq.Size = new System.Drawing.Size(42, 21);
+			this.textBox_zhouq.TabIndex = 10;
+			this.textBox_zhouq.Text = "1";
+			// 
+			// label_baocdays
+			// 
+			this.label_baocdays.AutoSize = true;
+			this.label_baocdays.Location = new System.Drawing.Point(126, 49);
+			this.label_baocdays.Name = "label_baocdays";
+			this.label_baocdays.Size = new System.Drawing.Size(197, 12);
+			this.label_baocdays.TabIndex = 9;
+			this.label_baocdays.Text = "备份压缩包大于[1]天数后自动删除!";
+			// 
+			// textBox_baocdays
+			// 
+			this.textBox_baocdays.Location = new System.Drawing.Point(78, 45);
+			this.textBox_baocdays.MaxLength = 50;
+			this.textBox_baocdays.Name = "textBox_baocdays";
+			this.textBox_baocdays.Size = new System.Drawing.Size(42, 21);
+			this.textBox_baocdays.TabIndex = 8;
+			this.textBox_baocdays.Text = "1";
+			// 
+			// label6
+			// 
+			this.label6.AutoSize = true;
+			this.label6.Location = new System.Drawing.Point(7, 25);
+			this.label6.Name = "label6";
+			this.label6.Size = new System.Drawing.Size(65, 12);
+			this.label6.TabIndex = 6;
+			this.label6.Text = "压缩配置：";
+			// 
+			// label5
+			// 
+			this.label5.AutoSize = true;
+			this.label5.Location = new System.Drawing.Point(7, 75);
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(65, 12);
+			this.label5.TabIndex = 4;
+			this.label5.Text = "执行周期：";
+			// 
+			// label4
+			// 
+			this.label4.AutoSize = true;
+			this.label4.Location = new System.Drawing.Point(7, 49);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(65, 12);
+			this.label4.TabIndex = 3;
+			this.label4.Text = "保存天数：";
+			// 
+			// beifbd
+			// 
+			this.beifbd.Controls.Add(this.groupBox6);
+			this.beifbd.Controls.Add(this.groupBox1);
+			this.beifbd.Location = new System.Drawing.Point(4, 21);
+			this.beifbd.Name = "beifbd";
+			this.beifbd.Size = new System.Drawing.Size(445, 266);
+			this.beifbd.TabIndex = 2;
+			this.beifbd.Text = "备份到本地";
+			this.beifbd.UseVisualStyleBackColor = true;
+			// 
+			// groupBox6
+			// 
+			this.groupBox6.Controls.Add(this.richTextBox3);
+			this.groupBox6.Location = new System.Drawing.Point(3, 127);
+			this.groupBox6.Name = "groupBox6";
+			this.groupBox6.Size = new System.Drawing.Size(439, 136);
+			this.groupBox6.TabIndex = 12;
+			this.groupBox6.TabStop = false;
+			this.groupBox6.Text = "操作提示：";
+			// 
+			// richTextBox3
+			// 
+			this.richTextBox3.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.richTextBox3.Location = new System.Drawing.Point(3, 17);
+			this.richTextBox3.Name = "richTextBox3";
+			this.richTextBox3.Size = new System.Drawing.Size(433, 116);
+			this.richTextBox3.TabIndex = 2;
+			this.richTextBox3.Text = "";
+			// 
+			// groupBox1
+			// 
+			this.groupBox1.Controls.Add(this.textBox_bend);
+			this.groupBox1.Controls.Add(this.label11);
+			this.groupBox1.Controls.Add(this.button_bendll);
+			this.groupBox1.Location = new System.Drawing.Point(3, 3);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(439, 118);
+			this.groupBox1.TabIndex = 2;
+			this.groupBox1.TabStop = false;
+			this.groupBox1.Text = "备份到本地";
+			// 
+			// textBox_bend
+			// 
+			this.textBox_bend.Location = new System.Drawing.Point(68, 15);
+			this.textBox_bend.MaxLength = 500;
+			this.textBox_bend.Name = "textBox_bend";
+			this.textBox_bend.ReadOnly = true;
+			this.textBox_bend.Size = new System.Drawing.Size(296, 21);
+			this.textBox_bend.TabIndex = 9;
+			// 
+			// label11
+			// 
+			this.label11.AutoSize = true;
+			this.label11.Location = new System.Drawing.Point(6, 19);
+			this.label11.Name = "label11";
+			this.label11.Size = new System.Drawing.Size(65, 12);
+			this.label11.TabIndex = 11;
+			this.label11.Text = "本地目录：";
+			// 
+			// button_bendll
+			// 
+			this.button_bendll.Location = new System.Drawing.Point(370, 16);
+			this.button_bendll.Name = "button_bendll";
+			this.button_bendll.Size = new System.Drawing.Size(63, 20);
+			this.button_bendll.TabIndex = 10;
+			this.button_bendll.Text = "指定目录";
+			this.button_bendll.UseVisualStyleBackColor = true;
+			this.button_bendll.Click += new System.EventHandler(this.button_bendll_Click);
+			// 
+			// beifftp
+			// 
+			this.beifftp.Controls.Add(this.groupBox7);
+			this.beifftp.Controls.Add(this.groupBox3);
+			this.beifftp.Location = new System.Drawing.Point(4, 21);
+			this.beifftp.Name = "beifftp";
+			this.beifftp.Size = new System.Drawing.Size(445, 266);
+			this.beifftp.TabIndex = 3;
+			this.beifftp.Text = "备份到FTP";
+			this.beifftp.UseVisualStyleBackColor = true;
+			// 
+			// groupBox7
+			// 
+			this.groupBox7.Controls.Add(this.richTextBox4);
+			this.groupBox7.Location = new System.Drawing.Point(3, 141);
+			this.groupBox7.Name = "groupBox7";
+			this.groupBox7.Size = new System.Drawing.Size(439, 122);
+			this.groupBox7.TabIndex = 13;
+			this.groupBox7.TabStop = false;
+			this.groupBox7.Text = "操作提示：";
+			// 
+			// richTextBox4
+			// 
+			this.richTextBox4.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.richTextBox4.Location = new System.Drawing.Point(3, 17);
+			this.richTextBox4.Name = "richTextBox4";
+			this.richTextBox4.Size = new System.Drawing.Size(433, 102);
+			this.richTextBox4.TabIndex = 2;
+			this.richTextBox4.Text = "";
+			// 
+			// groupBox3
+			// 
+			this.groupBox3.Controls.Add(this.label18);
+			this.groupBox3.Controls.Add(this.button_ftptest);
+			this.groupBox3.Controls.Add(this.label17);
+			this.groupBox3.Controls.Add(this.label16);
+			this.groupBox3.Controls.Add(this.label15);
+			this.groupBox3.Controls.Add(this.textBox_duank);
+			this.groupBox3.Controls.Add(this.label14);
+			this.groupBox3.Controls.Add(this.textBox_ftppwd);
+			this.groupBox3.Controls.Add(this.textBox_ftpuser);
+			this.groupBox3.Controls.Add(this.textBox_ftpip);
+			this.groupBox3.Controls.Add(this.label13);
+			this.groupBox3.Controls.Add(this.label12);
+			this.groupBox3.Controls.Add(this.label10);
+			this.groupBox3.Location = new System.Drawing.Point(3, 3);
+			this.groupBox3.Name = "groupBox3";
+			this.groupBox3.Size = new System.Drawing.Size(439, 132);
+			this.groupBox3.TabIndex = 3;
+			this.groupBox3.TabStop = false;
+			this.groupBox3.Text = "备份到FTP服务器";
+			// 
+			// label18
+			// 
+			this.label18.AutoSize = true;
+			this.label18.Location = new System.Drawing.Point(240, 106);
+			this.label18.Name = "label18";
+			this.label18.Size = new System.Drawing.Size(137, 12);
+			this.label18.TabIndex = 12;
+			this.label18.Text = "要求有读写权限才能备份";
+			// 
+			// button_ftptest
+			// 
+			this.button_ftptest.Location = new System.Drawing.Point(129, 102);
+			this.button_ftptest.Name = "button_ftptest";
+			this.button_ftptest.Size = new System.Drawing.Size(105, 21);
+			this.button_ftptest.TabIndex = 11;
+			this.button_ftptest.Text = "检测读写权限";
+			this.button_ftptest.UseVisualStyleBackColor = true;
+			this.button_ftptest.Click += new System.EventHandler(this.button_ftptest_Click);
+			// 
+			// label17
+			// 
+			this.label17.AutoSize = true;
+			this.label17.Location = new System.Drawing.Point(240, 78);
+			this.label17.Name = "label17";
+			this.label17.Size = new System.Drawing.Size(143, 12);
+			this.label17.TabIndex = 10;
+			this.label17.Text = "例：bkuser_back_2012_)(";
+			// 
+			// label16
+			// 
+			this.label16.AutoSize = true;
+			this.label16.Location = new System.Drawing.Point(240, 51);
+			this.label16.Name = "label16";
+			this.label16.Size = new System.Drawing.Size(95, 12);
+			this.label16.TabIndex = 9;
+			this.label16.Text = "例：bkuser_back";
+			// 
+			// label15
+			// 
+			this.label15.AutoSize = true;
+			this.label15.Location = new System.Drawing.Point(240, 24);
+			this.label15.Name = "label15";
+			this.label15.Size = new System.Drawing.Size(95, 12);
+			this.label15.TabIndex = 8;
+			this.label15.Text = "例：192.168.1.2";
+			// 
+			// textBox_duank
+			// 
+			this.textBox_duank.Location = new System.Drawing.Point(78, 102);
+			this.textBox_duank.MaxLength = 50;
+			this.textBox_duank.Name = "textBox_duank";
+			this.textBox_duank.Size = new System.Drawing.Size(45, 21);
+			this.textBox_duank.TabIndex = 7;
+			this.textBox_duank.Text = "21";
+			// 
+			// label14
+			// 
+			this.label14.AutoSize = true;
+			this.label14.Location = new System.Drawing.Point(6, 105);
+			this.label14.Name = "label14";
+			this.label14.Size = new System.Drawing.Size(65, 12);
+			this.label14.TabIndex = 6;
+			this.label14.Text = "端 口 号：";
+			// 
+			// textBox_ftppwd
+			// 
+			this.textBox_ftppwd.Location = new System.Drawing.Point(78, 75);
+			this.textBox_ftppwd.MaxLength = 100;
+			this.textBox_ftppwd.Name = "textBox_ftppwd";
+			this.textBox_ftppwd.Size = new System.Drawing.Size(156, 21);
+			this.textBox_ftppwd.TabIndex = 5;
+			// 
+			// textBox_ftpuser
+			// 
+			this.textBox_ftpuser.Location = new System.Drawing.Point(78, 48);
+			this.textBox_ftpuser.MaxLength = 100;
+			this.textBox_ftpuser.Name = "textBox_ftpuser";
+			this.textBox_ftpuser.Size = new System.Drawing.Size(156, 21);
+			this.textBox_ftpuser.TabIndex = 4;
+			// 
+			// textBox_ftpip
+			// 
+			this.textBox_ftpip.Location = new System.Drawing.Point(78, 21);
+			this.textBox_ftpip.MaxLength = 50;
+			this.textBox_ftpip.Name = "textBox_ftpip";
+			this.textBox_ftpip.Size = new System.Drawing.Size(156, 21);
+			this.textBox_ftpip.TabIndex = 3;
+			// 
+			// label13
+			// 
+			this.label13.AutoSize = true;
+			this.label13.Location = new System.Drawing.Point(6, 78);
+			this.label13.Name = "label13";
+			this.label13.Size = new System.Drawing.Size(65, 12);
+			this.label13.TabIndex = 2;
+			this.label13.Text = "密    码：";
+			// 
+			// label12
+			// 
+			this.label12.AutoSize = true;
+			this.label12.Location = new System.Drawing.Point(7, 51);
+			this.label12.Name = "label12";
+			this.label12.Size = new System.Drawing.Size(65, 12);
+			this.label12.TabIndex = 1;
+			this.label12.Text = "用 户 名：";
+			// 
+			// label10
+			// 
+			this.label10.AutoSize = true;
+			this.label10.Location = new System.Drawing.Point(7, 24);
+			this.label10.Name = "label10";
+			this.label10.Size = new System.Drawing.Size(65, 12);
+			this.label10.TabIndex = 0;
+			this.label10.Text = "服务器IP：";
+			// 
+			// button4
+			// 
+			this.button4.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.button4.Location = new System.Drawing.Point(379, 301);
+			this.button4.Name = "button4";
+			this.button4.Size = new System.Drawing.Size(75, 23);
+			this.button4.TabIndex = 5;
+			this.button4.Text = "关闭窗口";
+			this.button4.UseVisualStyleBackColor = true;
+			this.button4.Click += new System.EventHandler(this.button4_Click_1);
+			// 
+			// button_savepz
+			// 
+			this.button_savepz.Location = new System.Drawing.Point(298, 301);
+			this.button_savepz.Name = "button_savepz";
+			this.button_savepz.Size = new System.Drawing.Size(75, 23);
+			this.button_savepz.TabIndex = 4;
+			this.button_savepz.Text = "保存配置";
+			this.button_savepz.UseVisualStyleBackColor = true;
+			this.button_savepz.Click += new System.EventHandler(this.button_savepz_Click);
+			// 
+			// add_new_renw
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.CancelButton = this.button4;
+			this.ClientSize = new System.Drawing.Size(457, 326);
+			this.Controls.Add(this.button4);
+			this.Controls.Add(this.button_savepz);
+			this.Controls.Add(this.tabControl1);
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "add_new_renw";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "增加备份任务";
+			this.Load += new System.EventHandler(this.add_new_renw_Load);
+			this.tabControl1.ResumeLayout(false);
+			this.jibpz.ResumeLayout(false);
+			this.groupBox4.ResumeLayout(false);
+			this.groupBox_jibpz.ResumeLayout(false);
+			this.groupBox_jibpz.PerformLayout();
+			this.ftppz.ResumeLayout(false);
+			this.groupBox5.ResumeLayout(false);
+			this.groupBox2.ResumeLayout(false);
+			this.groupBox2.PerformLayout();
+			this.beifbd.ResumeLayout(false);
+			this.groupBox6.ResumeLayout(false);
+			this.groupBox1.ResumeLayout(false);
+			this.groupBox1.PerformLayout();
+			this.beifftp.ResumeLayout(false);
+			this.groupBox7.ResumeLayout(false);
+			this.groupBox3.ResumeLayout(false);
+			this.groupBox3.PerformLayout();
+			this.ResumeLayout(false);
+		}
+
+	}
+}
