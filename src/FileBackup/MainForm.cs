@@ -362,7 +362,7 @@ public partial class MainForm : Form
         // selects the matching radio button.
         ChBoxZip.Checked = !(settingClicked.CompressionLevel == CompressionLevel.NoCompression);
         if(settingClicked.CompressionLevel == CompressionLevel.Fastest) RadioButtonCompressionFast.Checked = true;
-        else if(settingClicked.CompressionLevel == CompressionLevel.SmallestSize) RadioButtonCompressionMaximum.Checked = true;
+        else if(settingClicked.CompressionLevel == CompressionLevel.Optimal) RadioButtonCompressionMaximum.Checked = true;
         else RadioButtonCompressionOptimal.Checked = true;
 
         selectedSettingId = settingClicked.ID;
@@ -654,7 +654,7 @@ public partial class MainForm : Form
         }
         else if (RadioButtonCompressionMaximum.Checked)
         {
-            compressionLevel = CompressionLevel.SmallestSize;
+            compressionLevel = CompressionLevel.Optimal;
         }
         else if (RadioButtonCompressionOptimal.Checked)
         {
