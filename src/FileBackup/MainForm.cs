@@ -344,12 +344,14 @@ public partial class MainForm : Form
         
         LabelDestDir.Text = settingClicked.DestinationPath;
         destDir = settingClicked.DestinationPath;
-        RadioButtonHours.Checked = settingClicked.TimeMode == "Hours";
+        (settingClicked.TimeMode == "Hours" ? RadioButtonHours : RadioButtonDays).Checked = true;
         newSettingTimeValue = settingClicked.TimeValue;
         TimerTimeMove.Start();
         // Exclusion checkboxes are restored from the saved list; the "Exclude files" box itself is
         // set only from whether the list is non-empty.
         ChBoxExclude.Checked = settingClicked.ExcludedExtensions.Count > 0;
+        chosenExtensions.Clear();
+        chosenExtensions.AddRange(settingClicked.ExcludedExtensions);
         foreach(object control in PanelExcludeFiles.Controls)
         {
             if(control is CheckBox chBox)
@@ -394,7 +396,7 @@ public partial class MainForm : Form
                 // The id is taken by pre-incrementing the greatest known id, so ids keep growing
                 // even after deletes; the id is consumed even if the duplicate check then rejects
                 // the setting.
-                UserSettings newSetting = new UserSettings((CompressionLevel)compressionLevelToUse, timeMode, destDir, sourceDir, TrackBarTime.Value, ++greatestSettingIndex, name, ChBoxExclude.Checked ? chosenExtensions : new List<string>());
+                UserSettings newSetting = new UserSettings((CompressionLevel)compressionLevelToUse, timeMode, destDir, sourceDir, TrackBarTime.Value, ++greatestSettingIndex, name, ChBoxExclude.Checked ? new List<string>(chosenExtensions) : new List<string>());
 
                 if(SettingAlreadyExists(newSetting))
                 {
@@ -445,17 +447,13 @@ public partial class MainForm : Form
         
         if(ChBoxZip.Checked)
         {
-            // The path is split on backslashes and the last segment dropped to get the parent of
-            // the backup folder, so the archive lands beside where the folder would have been, in
-            // destDir.
-            List<string> backupItemsZip = backupFolder.Split(@"\").ToList();
-            backupItemsZip.RemoveAt(backupItemsZip.Count - 1);
+            // The archive lands beside where the backup folder would have been, in destDir.
             // In zip mode the freshly created backup folder is removed again; only the archive is
             // written.
             Directory.Delete(backupFolder, true);
             
             string fileName = $"backup_{DateTime.Now.ToString("ddd")}-{DateTime.Now.Day}-{DateTime.Now.ToString("MMM")}";
-            var archivePath = Path.Combine(String.Join(@"\", backupItemsZip), fileName + ".zip");
+            var archivePath = Path.Combine(destDir, fileName + ".zip");
             if(File.Exists(archivePath))
             {
                 File.Delete(archivePath);
@@ -472,10 +470,9 @@ public partial class MainForm : Form
                         return;
                     }
 
-                    // Entry names keep the leading separator because only sourceDir.Length
-                    // characters are cut. The copy branch below cuts one more character to drop
-                    // it.
-                    string entryName = item.Substring(sourceDir.Length);
+                    // The extra +1 drops the separator after sourceDir, as in the copy branch
+                    // below, so entry names are relative.
+                    string entryName = item.Substring(sourceDir.Length + 1);
                     FileInfo fi = new FileInfo(item);
                     TimeSpan timePassedSinceEdit = DateTime.Now - fi.LastWriteTime;
                     
@@ -580,7 +577,7 @@ public partial class MainForm : Form
         
         if(MessageBox.Show("Backup complete!\nWould you like to open the directory to which the files were copied to?", "Copy end!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            Process.Start("explorer.exe", destDir + @"\" + backupFolderName);
+            Process.Start("explorer.exe", Path.Combine(destDir, backupFolderName));
         }
     }
 

@@ -18,7 +18,7 @@ namespace Backup.Tests
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
-        public DialogResult Reply = DialogResult.OK;
+        public DialogResult Reply = DialogResult.No;
         public string Input = "";
         public string Folder;
 
