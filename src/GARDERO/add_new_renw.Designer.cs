@@ -689,6 +689,7 @@ namespace GARDERO
 			this.radio_buys.TabIndex = 13;
 			this.radio_buys.Text = "不压缩";
 			this.radio_buys.UseVisualStyleBackColor = true;
+			this.radio_buys.CheckedChanged += new System.EventHandler(this.radio_buys_CheckedChanged);
 			// 
 			// radio_yas
 			// 
@@ -701,6 +702,7 @@ namespace GARDERO
 			this.radio_yas.TabStop = true;
 			this.radio_yas.Text = "自动压缩";
 			this.radio_yas.UseVisualStyleBackColor = true;
+			this.radio_yas.Click += new System.EventHandler(this.radio_yas_Click);
 			// 
 			// label_zhixzq
 			// 
@@ -719,6 +721,8 @@ namespace GARDERO
 			this.textBox_zhouq.Size = new System.Drawing.Size(42, 21);
 			this.textBox_zhouq.TabIndex = 10;
 			this.textBox_zhouq.Text = "1";
+			this.textBox_zhouq.TextChanged += new System.EventHandler(this.textBox_zhouq_TextChanged);
+			this.textBox_zhouq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_zhouq_KeyPress);
 			// 
 			// label_baocdays
 			// 
@@ -737,6 +741,8 @@ namespace GARDERO
 			this.textBox_baocdays.Size = new System.Drawing.Size(42, 21);
 			this.textBox_baocdays.TabIndex = 8;
 			this.textBox_baocdays.Text = "1";
+			this.textBox_baocdays.TextChanged += new System.EventHandler(this.textBox_baocdays_TextChanged);
+			this.textBox_baocdays.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_baocdays_KeyPress);
 			// 
 			// label6
 			// 
@@ -941,6 +947,7 @@ namespace GARDERO
 			this.textBox_duank.Size = new System.Drawing.Size(45, 21);
 			this.textBox_duank.TabIndex = 7;
 			this.textBox_duank.Text = "21";
+			this.textBox_duank.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_duank_KeyPress);
 			// 
 			// label14
 			// 

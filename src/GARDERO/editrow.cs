@@ -495,7 +495,7 @@ namespace GARDERO
 
                 //执行时间
                 string zhxtime = dr[3].ToString().Trim();
-                dateTimePicker_zhixtime.Text=zhxtime;
+                dateTimePicker_zhixtime.Value=Convert.ToDateTime(zhxtime);
 
                 string iszip = dr[4].ToString().Trim();
 

@@ -52,7 +52,7 @@ namespace Backup.Tests
 
         void Choose(string button, string folder)
         {
-            ui.Folder = folder;
+            ui.Pick = folder;
             Ui.Click(form, button);
         }
 

@@ -13,14 +13,15 @@ namespace Backup.Tests
     /// Answers every message box, input box and folder dialog that opens while it lives, and
     /// records the message boxes' texts; reads and calls the forms' private members.
     /// </summary>
-    sealed class Ui : IDisposable
+    public sealed class Ui : IDisposable
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
         public DialogResult Reply = DialogResult.No;
         public string Input = "";
-        public string Folder;
+        /// <summary>The path picked in a folder or file dialog; null cancels it.</summary>
+        public string Pick;
 
         public Ui()
         {
@@ -41,15 +42,28 @@ namespace Backup.Tests
                 }
                 else if (type.EndsWith("DialogForm"))
                 {
-                    // A folder dialog: the path is set as if picked in its tree.
-                    FolderBrowserDialog dialog = (FolderBrowserDialog)Get(form, "owner");
-                    Set(dialog, "selectedPath", Folder);
-                    form.DialogResult = Folder == null ? DialogResult.Cancel : DialogResult.OK;
+                    // A folder or file dialog: the path is set as if picked in it.
+                    object dialog = Get(form, "owner");
+                    if (dialog is FileDialog)
+                    {
+                        // Typed into the file name box, which takes a full path, then Open.
+                        ((ComboBox)Get(dialog, "fileNameComboBox")).Text = Pick;
+                        ((Button)Get(dialog, "openSaveButton")).PerformClick();
+                        continue;
+                    }
+                    Set(dialog, "selectedPath", Pick);
+                    form.DialogResult = Pick == null ? DialogResult.Cancel : DialogResult.OK;
                 }
                 else if (form.Controls.OfType<TextBox>().Any())
                 {
                     form.Controls.OfType<TextBox>().First().Text = Input;
                     form.DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    // Any other dialog is recorded by its title and closed.
+                    Messages.Add(form.Text);
+                    form.DialogResult = DialogResult.Cancel;
                 }
             }
         }

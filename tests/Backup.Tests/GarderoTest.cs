@@ -1,0 +1,74 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARDERO;
+using GARDERO.allclass;
+
+namespace Backup.Tests
+{
+    /// <summary>
+    /// Each GARDERO test starts from a new database, which main creates in this output folder.
+    /// </summary>
+    public abstract class GarderoTest : IDisposable
+    {
+        protected readonly string temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gdtest-" + Guid.NewGuid().ToString("N"))).FullName;
+        internal readonly Ui ui = new Ui();
+        protected main form;
+
+        protected static string Database => Path.Combine(Application.StartupPath, "config", "filebackup");
+
+        protected GarderoTest()
+        {
+            File.Delete(Database);
+            form = Open();
+        }
+
+        protected main Open()
+        {
+            main opened = new main();
+            opened.Show();
+            return opened;
+        }
+
+        protected void Reopen()
+        {
+            form.Dispose();
+            form = Open();
+        }
+
+        protected static void Insert(string name, string path, string wjorml, string time, string bend, string days = "1", string period = "1",
+            string target = "本地计算机", string ftpip = "0", string ftpuser = "0", string ftppwd = "0", string ftpnum = "0")
+        {
+            using (SQLiteConnection con = new connclass().oledcon())
+            {
+                con.Open();
+                SQLiteCommand cmd = new SQLiteCommand("insert into bfrw(beifname,beifwj,wjorml,zhixtime,bend,baocdays,beifzq,beifmb,ftpip,ftpuser,ftppwd,ftpnum,iszip) " +
+                    "values(@name,@path,@wjorml,@time,@bend,@days,@period,@target,@ftpip,@ftpuser,@ftppwd,@ftpnum,'1')", con);
+                cmd.Parameters.AddWithValue("@name", name);
+                cmd.Parameters.AddWithValue("@path", path);
+                cmd.Parameters.AddWithValue("@wjorml", wjorml);
+                cmd.Parameters.AddWithValue("@time", time);
+                cmd.Parameters.AddWithValue("@bend", bend);
+                cmd.Parameters.AddWithValue("@days", days);
+                cmd.Parameters.AddWithValue("@period", period);
+                cmd.Parameters.AddWithValue("@target", target);
+                cmd.Parameters.AddWithValue("@ftpip", ftpip);
+                cmd.Parameters.AddWithValue("@ftpuser", ftpuser);
+                cmd.Parameters.AddWithValue("@ftppwd", ftppwd);
+                cmd.Parameters.AddWithValue("@ftpnum", ftpnum);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        protected static string Cell(main window, int row, int column) => window.beifrw.Rows[row].Cells[column].Value.ToString();
+
+        public virtual void Dispose()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Dispose();
+            ui.Dispose();
+            Directory.Delete(temp, true);
+        }
+    }
+}
