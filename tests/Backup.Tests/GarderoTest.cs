@@ -39,13 +39,13 @@ namespace Backup.Tests
         }
 
         protected static void Insert(string name, string path, string wjorml, string time, string bend, string days = "1", string period = "1",
-            string target = "本地计算机", string ftpip = "0", string ftpuser = "0", string ftppwd = "0", string ftpnum = "0")
+            string target = "本地计算机", string ftpip = "0", string ftpuser = "0", string ftppwd = "0", string ftpnum = "0", string last = "")
         {
             using (SQLiteConnection con = new connclass().oledcon())
             {
                 con.Open();
-                SQLiteCommand cmd = new SQLiteCommand("insert into bfrw(beifname,beifwj,wjorml,zhixtime,bend,baocdays,beifzq,beifmb,ftpip,ftpuser,ftppwd,ftpnum,iszip) " +
-                    "values(@name,@path,@wjorml,@time,@bend,@days,@period,@target,@ftpip,@ftpuser,@ftppwd,@ftpnum,'1')", con);
+                SQLiteCommand cmd = new SQLiteCommand("insert into bfrw(beifname,beifwj,wjorml,zhixtime,bend,baocdays,beifzq,beifmb,ftpip,ftpuser,ftppwd,ftpnum,lastbftime,iszip) " +
+                    "values(@name,@path,@wjorml,@time,@bend,@days,@period,@target,@ftpip,@ftpuser,@ftppwd,@ftpnum,@last,'1')", con);
                 cmd.Parameters.AddWithValue("@name", name);
                 cmd.Parameters.AddWithValue("@path", path);
                 cmd.Parameters.AddWithValue("@wjorml", wjorml);
@@ -58,8 +58,33 @@ namespace Backup.Tests
                 cmd.Parameters.AddWithValue("@ftpuser", ftpuser);
                 cmd.Parameters.AddWithValue("@ftppwd", ftppwd);
                 cmd.Parameters.AddWithValue("@ftpnum", ftpnum);
+                cmd.Parameters.AddWithValue("@last", last);
                 cmd.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>The task's lastbftime, which the scheduler writes after each run.</summary>
+        protected static string Last(int id)
+        {
+            using (SQLiteConnection con = new connclass().oledcon())
+            {
+                con.Open();
+                SQLiteCommand cmd = new SQLiteCommand("select lastbftime from bfrw where id=@id", con);
+                cmd.Parameters.AddWithValue("@id", id);
+                return cmd.ExecuteScalar().ToString();
+            }
+        }
+
+        /// <summary>A time of day this many seconds from now, as the dialogs store it.</summary>
+        protected static string Soon(int seconds) => DateTime.Now.AddSeconds(seconds).ToLongTimeString();
+
+        /// <summary>The names that `7z l` lists in the archive.</summary>
+        protected static string Listing(string archive)
+        {
+            System.Diagnostics.Process list = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("7z", "l \"" + archive + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = list.StandardOutput.ReadToEnd();
+            list.WaitForExit();
+            return output;
         }
 
         protected static string Cell(main window, int row, int column) => window.beifrw.Rows[row].Cells[column].Value.ToString();

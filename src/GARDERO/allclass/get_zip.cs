@@ -223,7 +223,8 @@ namespace GARDERO.allclass
         {
             char[] ch42={':'};
             string[] arr23 = fileurl.Split(ch42);
-            string path=(arr23[0]) + (arr23[1]).Replace(@"\","-");
+            // A path with no drive, such as "/data/x", has its separators turned into '-' whole.
+            string path = arr23.Length > 1 ? (arr23[0]) + (arr23[1]).Replace(@"\","-") : fileurl.Replace(@"\", "-").Replace("/", "-");
             return path;
             
         }
