@@ -1,0 +1,152 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using GARDERO;
+using Xunit;
+
+namespace Backup.Tests
+{
+    public class GarderoFtpTests : GarderoTest
+    {
+        const string User = "backup", Password = "secret";
+        readonly string root, source, file;
+        readonly int port;
+        readonly Process server;
+
+        public GarderoFtpTests()
+        {
+            root = Directory.CreateDirectory(Path.Combine(temp, "ftproot")).FullName;
+            source = Directory.CreateDirectory(Path.Combine(temp, "src")).FullName;
+            file = Path.Combine(source, "a.txt");
+            File.WriteAllText(file, "a");
+            port = FreePort();
+            server = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p {port} -w -u {User} -P {Password} -d \"{root}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+                RedirectStandardOutput = true
+            });
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginErrorReadLine();
+            server.BeginOutputReadLine();
+            Assert.True(Ui.WaitUntil(() => Accepts(port), 10));
+        }
+
+        public override void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+            base.Dispose();
+        }
+
+        static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int free = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return free;
+        }
+
+        static bool Accepts(int at)
+        {
+            try { using (new TcpClient("127.0.0.1", at)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        string Remote(string path) => Path.Combine(root, path.Replace('/', '-'));
+
+        static string[] Names(string folder) =>
+            Directory.Exists(folder) ? Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray() : new string[0];
+
+        void FtpTask(string path, string wjorml, string bend, string days = "1") =>
+            Insert("ftp", path, wjorml, Soon(3), bend, days: days, target: "FTP服务器", ftpip: "127.0.0.1", ftpuser: User, ftppwd: Password, ftpnum: port.ToString());
+
+        [Fact]
+        public void CheckButtonTestsTheServerInBothDialogs()
+        {
+            Insert("task", file, "1", Soon(3600), temp);
+            Reopen();
+            foreach (Form dialog in new Form[] { new add_new_renw(form), new editrow(form) })
+            {
+                dialog.Show();
+                RichTextBox hints = Ui.Control<RichTextBox>(dialog, "richTextBox4");
+                TextBox ip = Ui.Control<TextBox>(dialog, "textBox_ftpip"), pwd = Ui.Control<TextBox>(dialog, "textBox_ftppwd"), dk = Ui.Control<TextBox>(dialog, "textBox_duank");
+                Ui.Control<TextBox>(dialog, "textBox_ftpuser").Text = User;
+                ip.Text = "127.0.0";
+                Ui.Click(dialog, "button_ftptest_Click");
+                Assert.Equal("请输入正确的IP地址！", ui.Messages.Last());
+
+                ip.Text = "127.0.0.1";
+                dk.Text = port.ToString();
+                pwd.Text = Password;
+                hints.Text = "";
+                Ui.Click(dialog, "button_ftptest_Click");
+                Assert.Equal("目录alritro.net20121229214623创建成功，FTP配置生效！\n目录alritro.net20121229214623删除成功，FTP可以正常使用！\n", hints.Text);
+                Assert.Empty(Directory.GetDirectories(root));
+
+                pwd.Text = "wrong";
+                hints.Text = "";
+                Ui.Click(dialog, "button_ftptest_Click");
+                Assert.StartsWith("FTP配置失败", hints.Text);
+
+                pwd.Text = Password;
+                dk.Text = FreePort().ToString();
+                hints.Text = "";
+                Ui.Click(dialog, "button_ftptest_Click");
+                Assert.StartsWith("FTP配置失败", hints.Text);
+                dialog.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FileTaskIsUploadedAtItsTimeAndItsLocalCopyRemoved()
+        {
+            string staging = Directory.CreateDirectory(Path.Combine(temp, "staging")).FullName;
+            FtpTask(file, "1", staging);
+            Reopen();
+            Assert.True(Ui.WaitUntil(() => Last(1) != "", 15));
+
+            string archive = Assert.Single(Names(Remote(source)));
+            Assert.Matches(@"^a\.txt\$\d{14}\.7z$", archive);
+            Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
+            Assert.Empty(Directory.GetFiles(staging, "*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void FolderTaskIsBuiltInTempZipAndUploadedAtItsTime()
+        {
+            string tempZip = Path.Combine(Application.StartupPath, "temp_zip");
+            FtpTask(source, "2", "");
+            Reopen();
+            Assert.True(Ui.WaitUntil(() => Last(1) != "", 15));
+
+            string archive = Assert.Single(Names(Remote(source)));
+            Assert.Matches(@"^src\$\d{14}\.7z$", archive);
+            Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
+            Assert.Empty(Directory.GetFiles(tempZip, "src$*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void RemoteArchivesOlderThanTheKeptDaysAreDeleted()
+        {
+            string folder = Directory.CreateDirectory(Remote(source)).FullName;
+            string old = "a.txt$" + DateTime.Now.AddDays(-3).ToString("yyyyMMddHHmmss") + ".7z";
+            string recent = "a.txt$" + DateTime.Now.AddDays(-1).ToString("yyyyMMddHHmmss") + ".7z";
+            File.WriteAllText(Path.Combine(folder, old), "x");
+            File.WriteAllText(Path.Combine(folder, recent), "x");
+            FtpTask(file, "1", Directory.CreateDirectory(Path.Combine(temp, "staging")).FullName, days: "2");
+            Reopen();
+            Assert.True(Ui.WaitUntil(() => Last(1) != "", 15));
+
+            string[] left = Names(folder);
+            Assert.Equal(2, left.Length);
+            Assert.DoesNotContain(old, left);
+            Assert.Contains(recent, left);
+        }
+    }
+}
