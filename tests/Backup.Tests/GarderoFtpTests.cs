@@ -30,7 +30,6 @@ namespace Backup.Tests
                 RedirectStandardError = true,
                 RedirectStandardOutput = true
             });
-            server.ErrorDataReceived += (s, e) => { };
             server.BeginErrorReadLine();
             server.BeginOutputReadLine();
             Assert.True(Ui.WaitUntil(() => Accepts(port), 10));
@@ -58,10 +57,7 @@ namespace Backup.Tests
             catch (SocketException) { return false; }
         }
 
-        string Remote(string path) => Path.Combine(root, path.Replace('/', '-'));
-
-        static string[] Names(string folder) =>
-            Directory.Exists(folder) ? Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray() : new string[0];
+        string Remote(string path) => FolderFor(root, path);
 
         void FtpTask(string path, string wjorml, string bend, string days = "1") =>
             Insert("ftp", path, wjorml, Soon(3), bend, days: days, target: "FTP服务器", ftpip: "127.0.0.1", ftpuser: User, ftppwd: Password, ftpnum: port.ToString());
@@ -109,9 +105,9 @@ namespace Backup.Tests
             string staging = Directory.CreateDirectory(Path.Combine(temp, "staging")).FullName;
             FtpTask(file, "1", staging);
             Reopen();
-            Assert.True(Ui.WaitUntil(() => Last(1) != "", 15));
+            Assert.True(RunsBy(1));
 
-            string archive = Assert.Single(Names(Remote(source)));
+            string archive = Assert.Single(Archives(Remote(source)));
             Assert.Matches(@"^a\.txt\$\d{14}\.7z$", archive);
             Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
             Assert.Empty(Directory.GetFiles(staging, "*", SearchOption.AllDirectories));
@@ -123,9 +119,9 @@ namespace Backup.Tests
             string tempZip = Path.Combine(Application.StartupPath, "temp_zip");
             FtpTask(source, "2", "");
             Reopen();
-            Assert.True(Ui.WaitUntil(() => Last(1) != "", 15));
+            Assert.True(RunsBy(1));
 
-            string archive = Assert.Single(Names(Remote(source)));
+            string archive = Assert.Single(Archives(Remote(source)));
             Assert.Matches(@"^src\$\d{14}\.7z$", archive);
             Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
             Assert.Empty(Directory.GetFiles(tempZip, "src$*", SearchOption.AllDirectories));
@@ -141,9 +137,9 @@ namespace Backup.Tests
             File.WriteAllText(Path.Combine(folder, recent), "x");
             FtpTask(file, "1", Directory.CreateDirectory(Path.Combine(temp, "staging")).FullName, days: "2");
             Reopen();
-            Assert.True(Ui.WaitUntil(() => Last(1) != "", 15));
+            Assert.True(RunsBy(1));
 
-            string[] left = Names(folder);
+            string[] left = Archives(folder);
             Assert.Equal(2, left.Length);
             Assert.DoesNotContain(old, left);
             Assert.Contains(recent, left);

@@ -21,13 +21,7 @@ namespace Backup.Tests
             target = Directory.CreateDirectory(Path.Combine(temp, "dst")).FullName;
         }
 
-        // The folder named after the source: its separators turned into '-'.
-        string Folder(string path) => Path.Combine(target, path.Replace('/', '-'));
-
-        static string[] Archives(string folder) =>
-            Directory.Exists(folder) ? Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray() : new string[0];
-
-        static bool RunsBy(int id, string before = "") => Ui.WaitUntil(() => Last(id) != before, 15);
+        string Folder(string path) => FolderFor(target, path);
 
         [Fact]
         public void FileTaskIsArchivedAtItsTime()

@@ -75,6 +75,15 @@ namespace Backup.Tests
             }
         }
 
+        /// <summary>Waits until the scheduler has written the task's lastbftime over the given one.</summary>
+        protected static bool RunsBy(int id, string before = "") => Ui.WaitUntil(() => Last(id) != before, 15);
+
+        /// <summary>The folder under the given one that is named after the path: its separators turned into '-'.</summary>
+        protected static string FolderFor(string under, string path) => Path.Combine(under, path.Replace('/', '-'));
+
+        protected static string[] Archives(string folder) =>
+            Directory.Exists(folder) ? Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray() : new string[0];
+
         /// <summary>A time of day this many seconds from now, as the dialogs store it.</summary>
         protected static string Soon(int seconds) => DateTime.Now.AddSeconds(seconds).ToLongTimeString();
 
