@@ -88,6 +88,7 @@ public partial class MainForm : Form
     
     public MainForm()
     {
+        Font = new Font("Segoe UI", 9F);
         InitializeComponent();
     }
 
@@ -130,6 +131,9 @@ public partial class MainForm : Form
                 MessageBox.Show("You have to enter source directory!","Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return;
             }
+            secondsPassed = 0;
+            minutesPassed = 0;
+            ButtonStartStopCopy.Text = "Stop";
             TimerMain.Start();
             BgWorker.RunWorkerAsync();
         }
@@ -364,7 +368,6 @@ public partial class MainForm : Form
         // selects the matching radio button.
         ChBoxZip.Checked = !(settingClicked.CompressionLevel == CompressionLevel.NoCompression);
         if(settingClicked.CompressionLevel == CompressionLevel.Fastest) RadioButtonCompressionFast.Checked = true;
-        else if(settingClicked.CompressionLevel == CompressionLevel.Optimal) RadioButtonCompressionMaximum.Checked = true;
         else RadioButtonCompressionOptimal.Checked = true;
 
         selectedSettingId = settingClicked.ID;
@@ -419,8 +422,6 @@ public partial class MainForm : Form
     #region BACKGROUND_WORKER
     private void BgWorker_DoWork(object sender, DoWorkEventArgs e)
     {
-        ButtonStartStopCopy.Text = "Stop";
-        
         // The folder name carries only weekday, day number and month, so every run on the same
         // calendar day maps to the same folder, and an existing one is deleted with all its
         // contents before copying.
@@ -466,7 +467,6 @@ public partial class MainForm : Form
                     {
                         e.Cancel = true;
                         transferStopped = true;
-                        ResetAllTransferValues();
                         return;
                     }
 
@@ -486,13 +486,13 @@ public partial class MainForm : Form
                         // folders are kept.
                         archive.CreateEntry(entryName + "/");
                     }
+                    else if(ChBoxExclude.Checked && chosenExtensions.Contains(fi.Extension)) continue;
                     else
                     {
                         // Only files advance the counter, while the progress maximum also counts
                         // directories, so the bar in zip mode may not reach the end before
                         // completion forces it to the maximum.
                         itemsTransferred++;
-                        ProgressBarMain.Value = itemsTransferred;
                         archive.CreateEntryFromFile(item, entryName, compressionLevel);
                     }
                     BgWorker.ReportProgress(0);
@@ -513,7 +513,6 @@ public partial class MainForm : Form
                 {
                     e.Cancel = true;
                     transferStopped = true;
-                    ResetAllTransferValues();
                     return;
                 }
                 
@@ -526,7 +525,7 @@ public partial class MainForm : Form
                 if(maximumModTime != 0 && timePassedSinceEdit > maxModTimeSpan) continue;
                 // chosenExtensions holds the checkbox texts such as ".png", which match
                 // FileInfo.Extension including the dot; the match is case-sensitive.
-                if(chosenExtensions.Contains(fi.Extension)) continue;
+                if(ChBoxExclude.Checked && chosenExtensions.Contains(fi.Extension)) continue;
 
                 // The extra +1 drops the separator after sourceDir so Path.Combine treats the
                 // remainder as relative instead of rooted.
@@ -539,7 +538,6 @@ public partial class MainForm : Form
                                 
                 File.Copy(item, targetPath,true);
                 itemsTransferred++;
-                ProgressBarMain.Value = itemsTransferred;
                 BgWorker.ReportProgress(0);
             }
         }
@@ -548,10 +546,11 @@ public partial class MainForm : Form
 
     private void BgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        // A cancelled run already reset the timer and progress display in DoWork, so only the
-        // button text and the flag are restored here.
+        // A cancelled run resets the timer and progress display here, on the form's thread, and
+        // restores the button text and the flag.
         if(transferStopped == true) 
         {
+            ResetAllTransferValues();
             ButtonStartStopCopy.Text = "Start";
             transferStopped = false;
             return;
@@ -585,6 +584,7 @@ public partial class MainForm : Form
     {
         // Percentage is items handled over all directories plus files found, e.g. 30 of 120 gives
         // "25.00%".
+        ProgressBarMain.Value = itemsTransferred;
         LabelProgress.Text = ((float)itemsTransferred / (float)backupItems.Count * 100.0f).ToString("0.00") + "%";
         
         LabelSeconds.Text = FormatTime(secondsPassed) + ")";
@@ -621,16 +621,16 @@ public partial class MainForm : Form
 
     private void TimerTimeMove_Tick(object sender, EventArgs e)
     {
-        // The trackbar steps by 2 toward an even target and by 1 toward an odd one, so with steps
-        // of 2 the value can still land on the target when starting from an even value.
-        int increaseDecreaseByOrOne = newSettingTimeValue % 2 == 0 ? 2 : 1;
+        // The trackbar steps by 2 toward an even target and by 1 toward an odd one; the last step
+        // is cut to the distance left, so the value lands on the target.
+        int increaseDecreaseByOrOne = Min(newSettingTimeValue % 2 == 0 ? 2 : 1, Abs(newSettingTimeValue - TrackBarTime.Value));
         
         if(TrackBarTime.Value < newSettingTimeValue)
         {
 	        TrackBarTime.Value += increaseDecreaseByOrOne;
 	        TrackBarTime_Scroll(sender, e);
         }
-        else if(TrackBarTime.Value > newSettingTimeValue + increaseDecreaseByOrOne) 
+        else if(TrackBarTime.Value > newSettingTimeValue) 
         {
 	        TrackBarTime.Value -= increaseDecreaseByOrOne;
 	        TrackBarTime_Scroll(sender, e);

@@ -62,8 +62,9 @@ namespace Backup.Tests
         void RunBackup()
         {
             BackgroundWorker worker = Ui.Control<BackgroundWorker>(form, "BgWorker");
+            int done = ui.Messages.Count(m => m.StartsWith("Backup complete!"));
             Ui.Click(form, "ButtonStartStopCopy_Click");
-            Assert.True(Ui.WaitUntil(() => !worker.IsBusy && ui.Messages.Any(m => m.StartsWith("Backup complete!"))));
+            Assert.True(Ui.WaitUntil(() => !worker.IsBusy && ui.Messages.Count(m => m.StartsWith("Backup complete!")) > done));
         }
 
         static string[] Files(string folder) =>
@@ -118,6 +119,7 @@ namespace Backup.Tests
         {
             Choose("ButtonChooseSourceDir_Click", source);
             Choose("ButtonChooseDestinationDir_Click", dest);
+            Ui.Control<CheckBox>(form, "ChBoxExclude").Checked = true;
             ClickBox(Ui.Control<Panel>(form, "PanelExcludeFiles"), ".png");
             Ui.Control<TrackBar>(form, "TrackBarTime").Value = 24;
 
@@ -128,6 +130,15 @@ namespace Backup.Tests
             Assert.Equal("Number of folders: 1", Ui.Control<Label>(form, "LabelNumberOfFolders").Text);
             Assert.Equal("Total size: 4.00 B", Ui.Control<Label>(form, "LabelTotalSize").Text);
             Assert.Equal("100.00%", Ui.Control<Label>(form, "LabelProgress").Text);
+
+            // "Exclude files" unticked switches the exclusions off; the next run's time starts
+            // again at (00:00), here after a first run of half a minute.
+            Ui.Set(form, "secondsPassed", 30);
+            Ui.Control<CheckBox>(form, "ChBoxExclude").Checked = false;
+            RunBackup();
+            Assert.Equal(new[] { "a.txt", "b.png", "sub/c.md" }, Files(Path.Combine(dest, BackupName)));
+            Assert.Equal("(00", Ui.Control<Label>(form, "LabelMinutes").Text);
+            Assert.True((int)Ui.Get(form, "secondsPassed") < 30);
         }
 
         [Fact]
@@ -137,13 +148,15 @@ namespace Backup.Tests
             Choose("ButtonChooseDestinationDir_Click", dest);
             Ui.Control<CheckBox>(form, "ChBoxZip").Checked = true;
             Ui.Control<RadioButton>(form, "RadioButtonCompressionFast").Checked = true;
+            Ui.Control<CheckBox>(form, "ChBoxExclude").Checked = true;
+            ClickBox(Ui.Control<Panel>(form, "PanelExcludeFiles"), ".png");
 
             RunBackup();
 
             Assert.Equal(new[] { BackupName + ".zip" }, Files(dest));
             string extracted = Path.Combine(temp, "x");
             ZipFile.ExtractToDirectory(Path.Combine(dest, BackupName + ".zip"), extracted);
-            Assert.Equal(new[] { "a.txt", "b.png", "old.txt", "sub/c.md" }, Files(extracted));
+            Assert.Equal(new[] { "a.txt", "old.txt", "sub/c.md" }, Files(extracted));
         }
 
         [Fact]
@@ -159,6 +172,7 @@ namespace Backup.Tests
 
             Assert.True(Ui.WaitUntil(() => !worker.IsBusy && ui.Messages.Contains("Your transfer has been terminated!")));
             Assert.True(Ui.WaitUntil(() => Ui.Control<Button>(form, "ButtonStartStopCopy").Text == "Start"));
+            Assert.Equal("00.00%", Ui.Control<Label>(form, "LabelProgress").Text);
             Assert.DoesNotContain(ui.Messages, m => m.StartsWith("Backup complete!"));
         }
 
@@ -196,13 +210,22 @@ namespace Backup.Tests
             ClickBox(extensions, ".txt");
             ComboBox combo = Ui.Control<ComboBox>(form, "ComboBoxAllUserSettings");
             Assert.Equal(new object[] { "Docs - id: 1" }, combo.Items.Cast<object>().ToArray());
+            TrackBar bar = Ui.Control<TrackBar>(form, "TrackBarTime");
+            Timer move = Ui.Control<Timer>(form, "TimerTimeMove");
+            // The bar moves to the saved 6 from below and, picked again, from above.
+            bar.Value = 5;
             combo.SelectedIndex = 0;
+            Assert.True(Ui.WaitUntil(() => !move.Enabled));
+            Assert.Equal(6, bar.Value);
+            bar.Value = 9;
+            Ui.Click(form, "ComboBoxAllUserSettings_SelectedIndexChanged");
+            Assert.True(Ui.WaitUntil(() => !move.Enabled));
+            Assert.Equal(6, bar.Value);
 
             Assert.Equal(dest, Ui.Control<Label>(form, "LabelDestDir").Text);
             Assert.True(Ui.Control<RadioButton>(form, "RadioButtonDays").Checked);
             Assert.True(extensions.Controls.OfType<CheckBox>().Single(c => c.Text == ".png").Checked);
             Assert.False(extensions.Controls.OfType<CheckBox>().Single(c => c.Text == ".txt").Checked);
-            Assert.True(Ui.WaitUntil(() => Ui.Control<TrackBar>(form, "TrackBarTime").Value == 6));
             Assert.Equal("Delete setting", Ui.Control<Button>(form, "ButtonSaveDeleteSettings").Text);
 
             // The restored filter is six days and the restored exclusion is .png alone.
