@@ -107,10 +107,10 @@ namespace Backup.Tests
             Reopen();
             Assert.True(RunsBy(1));
 
-            string archive = Assert.Single(Archives(Remote(source)));
+            // The local copy is removed once the upload is done.
+            string archive = Assert.Single(Archives(Remote(source), 1, names => Directory.GetFiles(staging, "*", SearchOption.AllDirectories).Length == 0));
             Assert.Matches(@"^a\.txt\$\d{14}\.7z$", archive);
             Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
-            Assert.Empty(Directory.GetFiles(staging, "*", SearchOption.AllDirectories));
         }
 
         [Fact]
@@ -121,10 +121,9 @@ namespace Backup.Tests
             Reopen();
             Assert.True(RunsBy(1));
 
-            string archive = Assert.Single(Archives(Remote(source)));
+            string archive = Assert.Single(Archives(Remote(source), 1, names => Directory.GetFiles(tempZip, "src$*", SearchOption.AllDirectories).Length == 0));
             Assert.Matches(@"^src\$\d{14}\.7z$", archive);
             Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
-            Assert.Empty(Directory.GetFiles(tempZip, "src$*", SearchOption.AllDirectories));
         }
 
         [Fact]
@@ -139,9 +138,7 @@ namespace Backup.Tests
             Reopen();
             Assert.True(RunsBy(1));
 
-            string[] left = Archives(folder);
-            Assert.Equal(2, left.Length);
-            Assert.DoesNotContain(old, left);
+            string[] left = Archives(folder, 2, names => !names.Contains(old));
             Assert.Contains(recent, left);
         }
     }

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using GARDERO;
 using GARDERO.allclass;
 using Xunit;
 
@@ -24,14 +26,23 @@ namespace Backup.Tests
         string Folder(string path) => FolderFor(target, path);
 
         [Fact]
-        public void FileTaskIsArchivedAtItsTime()
+        public void FileTaskIsArchivedAtItsEditedTimeAndNotAtTheOld()
         {
             Insert("file", file, "1", Soon(3), target);
             Reopen();
+            form.beifrw.CurrentCell = form.beifrw.Rows[0].Cells[0];
+            editrow edit = new editrow(form);
+            edit.Show();
+            DateTime edited = DateTime.Now.AddSeconds(7);
+            Ui.Control<DateTimePicker>(edit, "dateTimePicker_zhixtime").Value = edited;
+            Ui.Click(edit, "button_savepz_Click");
+            Assert.Equal("备份任务修改成功", ui.Messages.Last());
             Assert.True(RunsBy(1));
 
-            string archive = Assert.Single(Archives(Folder(source)));
+            string archive = Assert.Single(Archives(Folder(source), 1));
             Assert.Matches(@"^a\.txt\$\d{14}\.7z$", archive);
+            // Stamped in the edited second (or the next, for a tick at its very end), not four seconds before.
+            Assert.InRange(DateTime.ParseExact(archive.Substring(6, 14), "yyyyMMddHHmmss", null), edited.AddSeconds(-1), edited.AddSeconds(1));
             Assert.Contains("a.txt", Listing(Path.Combine(Folder(source), archive)));
         }
 
@@ -42,7 +53,7 @@ namespace Backup.Tests
             Reopen();
             Assert.True(RunsBy(1));
 
-            string archive = Assert.Single(Archives(Folder(source)));
+            string archive = Assert.Single(Archives(Folder(source), 1));
             Assert.Matches(@"^src\$\d{14}\.7z$", archive);
             string listing = Listing(Path.Combine(Folder(source), archive));
             Assert.Contains("a.txt", listing);
@@ -62,9 +73,7 @@ namespace Backup.Tests
             Reopen();
             Assert.True(RunsBy(1));
 
-            string[] left = Archives(folder);
-            Assert.Equal(3, left.Length);
-            Assert.DoesNotContain(Path.GetFileName(old), left);
+            string[] left = Archives(folder, 3, names => !names.Contains(Path.GetFileName(old)));
             Assert.Contains(Path.GetFileName(recent), left);
             Assert.Contains(Path.GetFileName(other), left);
         }
@@ -78,28 +87,37 @@ namespace Backup.Tests
             Insert("recent", file, "1", Soon(3), target, period: "1", last: hourAgo);
             Insert("due", other, "1", Soon(4), target, period: "1", last: twoDaysAgo);
             Reopen();
-            Assert.True(RunsBy(1, hourAgo));
             Assert.True(RunsBy(2, twoDaysAgo));
 
-            Assert.Equal(new[] { "c.txt" }, Archives(Folder(source)).Select(n => n.Split('$')[0]));
-            Assert.True(Convert.ToDateTime(Last(1)) > DateTime.Now.AddMinutes(-1));
+            Assert.Equal(new[] { "c.txt" }, Archives(Folder(source), 1).Select(n => n.Split('$')[0]));
+            // The skipped task keeps the time of its last backup.
+            Assert.Equal(hourAgo, Last(1));
         }
 
         [Fact]
-        public void OnlyTheFirstTwoTasksRunWithoutALicence()
+        public void OnlyTheTwoNewestTasksAddedRunWithoutALicence()
         {
+            DateTime start = DateTime.Now;
             for (int i = 1; i <= 3; i++)
             {
                 string made = Path.Combine(source, i + ".txt");
                 File.WriteAllText(made, "x");
-                Insert("task" + i, made, "1", Soon(2 + i), target);
+                add_new_renw add = new add_new_renw(form);
+                add.Show();
+                Ui.Control<TextBox>(add, "textBox_beifmc").Text = "task" + i;
+                ui.Pick = made;
+                Ui.Click(add, "button1_Click");
+                ui.Pick = target;
+                Ui.Click(add, "button_bendll_Click");
+                Ui.Control<DateTimePicker>(add, "dateTimePicker_zhixtime").Value = start.AddSeconds(4 + i);
+                Ui.Click(add, "button_savepz_Click");
             }
-            Reopen();
+            Assert.Equal(3, ui.Messages.Count(m => m == "备份任务增加成功"));
             Assert.True(RunsBy(3));
             Assert.True(RunsBy(2));
             Assert.False(Ui.WaitUntil(() => Last(1) != "", 3));
 
-            Assert.Equal(new[] { "2.txt", "3.txt" }, Archives(Folder(source)).Select(n => n.Split('$')[0]));
+            Assert.Equal(new[] { "2.txt", "3.txt" }, Archives(Folder(source), 2).Select(n => n.Split('$')[0]));
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace Backup.Tests
             }
         }
 
-        /// <summary>The task's lastbftime, which the scheduler writes after each run.</summary>
+        /// <summary>The task's lastbftime, which the scheduler writes when a backup starts.</summary>
         protected static string Last(int id)
         {
             using (SQLiteConnection con = new connclass().oledcon())
@@ -87,12 +87,24 @@ namespace Backup.Tests
         /// <summary>A time of day this many seconds from now, as the dialogs store it.</summary>
         protected static string Soon(int seconds) => DateTime.Now.AddSeconds(seconds).ToLongTimeString();
 
-        /// <summary>The names that `7z l` lists in the archive.</summary>
+        /// <summary>Waits until the folder holds this many archives that pass the check, and returns them.</summary>
+        protected static string[] Archives(string folder, int count, Func<string[], bool> check = null)
+        {
+            Xunit.Assert.True(Ui.WaitUntil(() => Archives(folder).Length == count && (check == null || check(Archives(folder))), 15));
+            return Archives(folder);
+        }
+
+        /// <summary>The names that `7z l` lists in the archive, once 7z has written it in full.</summary>
         protected static string Listing(string archive)
         {
-            System.Diagnostics.Process list = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("7z", "l \"" + archive + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            string output = list.StandardOutput.ReadToEnd();
-            list.WaitForExit();
+            string output = "";
+            Ui.WaitUntil(() =>
+            {
+                System.Diagnostics.Process list = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("7z", "l \"" + archive + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                output = list.StandardOutput.ReadToEnd();
+                list.WaitForExit();
+                return list.ExitCode == 0;
+            }, 15);
             return output;
         }
 

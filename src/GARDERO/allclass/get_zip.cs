@@ -56,6 +56,8 @@ namespace GARDERO.allclass
         public string mysql_update1;
         
         public string run_rwid_;
+        // The one scheduler that runs; each check_rw stops the one before it.
+        static System.Timers.Timer aTimer;
         public void getzip()
         {
             
@@ -104,7 +106,8 @@ namespace GARDERO.allclass
                 database_allrws = thiszz.default_rws;
             }
             SevenZip.SevenZipBase.SetLibraryPath(Application.StartupPath + "\\\\config\\\\7z.dll");
-            System.Timers.Timer aTimer = new System.Timers.Timer(1000);
+            aTimer?.Dispose();
+            aTimer = new System.Timers.Timer(1000);
             aTimer.Elapsed += new ElapsedEventHandler(theout);
             aTimer.AutoReset = true;
             aTimer.Enabled = true;
@@ -197,17 +200,12 @@ namespace GARDERO.allclass
                         //创建备份线程
                         Thread thiszt = null;
                         // Join keeps the tick waiting until the backup ends. The shared fields
-                        // cannot change while runzip reads them, and lastbftime is written only
-                        // after it finishes.
+                        // cannot change while runzip reads them; runzip writes lastbftime when a
+                        // backup starts.
                         thiszt = new Thread(new ThreadStart(runzip));
                         thiszt.IsBackground = true;
                         thiszt.Start();
                         thiszt.Join();
-                        // The time is stored with current-culture formatting and read back by
-                        // Convert.ToDateTime in runzip, so both must use the same culture. Quotes
-                        // in the id are doubled.
-                        mysql_update1 = "update bfrw set lastbftime='" + DateTime.Now.ToLocalTime().ToString() + "' where id='" + (run_rwid_ ?? "").Replace("'", "''") + "'";
-                        updatebyid(mysql_update1);
                     }
                 }
             }
@@ -273,6 +271,11 @@ namespace GARDERO.allclass
             datef = backlastdt - DateTime.Now;
             if (datef.TotalSeconds < 0)//现在时间晚于下次备份时间
             {
+                // The time is stored with current-culture formatting and read back by
+                // Convert.ToDateTime above, so both must use the same culture. Quotes
+                // in the id are doubled.
+                mysql_update1 = "update bfrw set lastbftime='" + DateTime.Now.ToLocalTime().ToString() + "' where id='" + (run_rwid_ ?? "").Replace("'", "''") + "'";
+                updatebyid(mysql_update1);
                 if (diskpath == "本地计算机")
                 {
                 if (beiftype == 1)
