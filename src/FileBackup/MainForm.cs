@@ -436,8 +436,6 @@ public partial class MainForm : Form
         itemsTransferred = 0;
         backupItems.AddRange(Directory.GetDirectories(sourceDir, "*", SearchOption.AllDirectories));
         backupItems.AddRange(Directory.GetFiles(sourceDir, "*", SearchOption.AllDirectories));
-        ProgressBarMain.Minimum = 0;
-        ProgressBarMain.Maximum = backupItems.Count;
         maximumModTime = TrackBarTime.Value;
         TimeSpan maxModTimeSpan;
         
@@ -584,6 +582,8 @@ public partial class MainForm : Form
     {
         // Percentage is items handled over all directories plus files found, e.g. 30 of 120 gives
         // "25.00%".
+        ProgressBarMain.Minimum = 0;
+        ProgressBarMain.Maximum = backupItems.Count;
         ProgressBarMain.Value = itemsTransferred;
         LabelProgress.Text = ((float)itemsTransferred / (float)backupItems.Count * 100.0f).ToString("0.00") + "%";
         
