@@ -90,8 +90,9 @@ namespace Backup.Tests
         /// <summary>Waits until the folder holds this many archives that pass the check, and returns them.</summary>
         protected static string[] Archives(string folder, int count, Func<string[], bool> check = null)
         {
-            Xunit.Assert.True(Ui.WaitUntil(() => Archives(folder).Length == count && (check == null || check(Archives(folder))), 15));
-            return Archives(folder);
+            string[] names = null;
+            Xunit.Assert.True(Ui.WaitUntil(() => (names = Archives(folder)).Length == count && (check == null || check(names)), 15));
+            return names;
         }
 
         /// <summary>The names that `7z l` lists in the archive, once 7z has written it in full.</summary>
