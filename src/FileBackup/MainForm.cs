@@ -60,6 +60,9 @@ public partial class MainForm : Form
     #region Booleans
     
     private bool transferStopped = false;
+    // Zip and "Exclude files" as they were at Start, read on the form's thread for the worker.
+    private bool zipChosen = false;
+    private bool excludeChosen = false;
     
     #endregion
 
@@ -99,7 +102,16 @@ public partial class MainForm : Form
         if(maximumModTime == 0) { LabelHours.Text = "All time"; }
         else { LabelHours.Text = $"{timeMode}: {TrackBarTime.Value}"; }
         LabelDestDir.Text = destDir;
-        allUserSettings = UserSettings.ReadSettings();
+        try
+        {
+            allUserSettings = UserSettings.ReadSettings();
+        }
+        catch(Exception ex)
+        {
+            // A settings file that cannot be read is reported, and the program starts without
+            // its settings; a save then writes the file anew.
+            MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+        }
         foreach(Control panel in PanelOptions.Controls)
         {
             // All option panels start collapsed to their minimum height.
@@ -133,6 +145,9 @@ public partial class MainForm : Form
             }
             secondsPassed = 0;
             minutesPassed = 0;
+            maximumModTime = TrackBarTime.Value;
+            zipChosen = ChBoxZip.Checked;
+            excludeChosen = ChBoxExclude.Checked;
             ButtonStartStopCopy.Text = "Stop";
             TimerMain.Start();
             BgWorker.RunWorkerAsync();
@@ -436,7 +451,6 @@ public partial class MainForm : Form
         itemsTransferred = 0;
         backupItems.AddRange(Directory.GetDirectories(sourceDir, "*", SearchOption.AllDirectories));
         backupItems.AddRange(Directory.GetFiles(sourceDir, "*", SearchOption.AllDirectories));
-        maximumModTime = TrackBarTime.Value;
         TimeSpan maxModTimeSpan;
         
         if(timeMode == "Hours") maxModTimeSpan = TimeSpan.FromHours(maximumModTime);
@@ -444,7 +458,7 @@ public partial class MainForm : Form
 
         #region ZIP
         
-        if(ChBoxZip.Checked)
+        if(zipChosen)
         {
             // The archive lands beside where the backup folder would have been, in destDir.
             // In zip mode the freshly created backup folder is removed again; only the archive is
@@ -484,7 +498,7 @@ public partial class MainForm : Form
                         // folders are kept.
                         archive.CreateEntry(entryName + "/");
                     }
-                    else if(ChBoxExclude.Checked && chosenExtensions.Contains(fi.Extension)) continue;
+                    else if(excludeChosen && chosenExtensions.Contains(fi.Extension)) continue;
                     else
                     {
                         // Only files advance the counter, while the progress maximum also counts
@@ -523,7 +537,7 @@ public partial class MainForm : Form
                 if(maximumModTime != 0 && timePassedSinceEdit > maxModTimeSpan) continue;
                 // chosenExtensions holds the checkbox texts such as ".png", which match
                 // FileInfo.Extension including the dot; the match is case-sensitive.
-                if(ChBoxExclude.Checked && chosenExtensions.Contains(fi.Extension)) continue;
+                if(excludeChosen && chosenExtensions.Contains(fi.Extension)) continue;
 
                 // The extra +1 drops the separator after sourceDir so Path.Combine treats the
                 // remainder as relative instead of rooted.
@@ -553,12 +567,21 @@ public partial class MainForm : Form
             transferStopped = false;
             return;
         }
+        if(e.Error != null)
+        {
+            // A run that failed, e.g. on a source folder that is gone, is reported instead of
+            // the completion prompt.
+            ButtonStartStopCopy.Text = "Start";
+            TimerMain.Stop();
+            MessageBox.Show(e.Error.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+            return;
+        }
         ButtonStartStopCopy.Text = "Start";
         ProgressBarMain.Value = ProgressBarMain.Maximum;
         LabelProgress.Text = "100.00%";
         TimerMain.Stop();
         
-        if(!ChBoxZip.Checked)
+        if(!zipChosen)
         {
             // The statistics are read back from the backup folder on disk, which only exists for a
             // plain copy; after a zip run it was deleted.

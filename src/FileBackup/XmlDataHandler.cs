@@ -14,10 +14,10 @@ namespace FileBackup
                     return (List<T>)serializer.Deserialize(reader);
                 }
             }
-            catch
+            catch when (!File.Exists(settingsPath))
             {
-                // Any failure, such as a missing file or malformed XML, gives an empty list. A
-                // first run and a broken file therefore look the same to callers.
+                // A missing file, as on a first run, gives an empty list. Any other failure, such
+                // as malformed XML, reaches the caller.
                 return new List<T>();
             }
         }

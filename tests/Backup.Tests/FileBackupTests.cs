@@ -59,11 +59,12 @@ namespace Backup.Tests
         void ClickBox(Control parent, string text) =>
             Ui.Call(parent.Controls.OfType<CheckBox>().First(c => c.Text == text), "OnClick", EventArgs.Empty);
 
-        void RunBackup()
+        void RunBackup(Action started = null)
         {
             BackgroundWorker worker = Ui.Control<BackgroundWorker>(form, "BgWorker");
             int done = ui.Messages.Count(m => m.StartsWith("Backup complete!"));
             Ui.Click(form, "ButtonStartStopCopy_Click");
+            started?.Invoke();
             Assert.True(Ui.WaitUntil(() => !worker.IsBusy && ui.Messages.Count(m => m.StartsWith("Backup complete!")) > done));
         }
 
@@ -151,7 +152,8 @@ namespace Backup.Tests
             Ui.Control<CheckBox>(form, "ChBoxExclude").Checked = true;
             ClickBox(Ui.Control<Panel>(form, "PanelExcludeFiles"), ".png");
 
-            RunBackup();
+            // Zip unticked once the run has started leaves that run a zip.
+            RunBackup(() => Ui.Control<CheckBox>(form, "ChBoxZip").Checked = false);
 
             Assert.Equal(new[] { BackupName + ".zip" }, Files(dest));
             string extracted = Path.Combine(temp, "x");
@@ -177,11 +179,20 @@ namespace Backup.Tests
         }
 
         [Fact]
-        public void StartWithoutSourceIsRefused()
+        public void StartWithoutOrWithAMissingSourceIsRefused()
         {
             Ui.Click(form, "ButtonStartStopCopy_Click");
             Assert.Equal(new[] { "You have to enter source directory!" }, ui.Messages);
             Assert.False(Ui.Control<BackgroundWorker>(form, "BgWorker").IsBusy);
+
+            // A source folder gone by the time of Start is reported, not taken for a backup.
+            Choose("ButtonChooseSourceDir_Click", source);
+            Choose("ButtonChooseDestinationDir_Click", dest);
+            Directory.Delete(source, true);
+            Ui.Click(form, "ButtonStartStopCopy_Click");
+            Assert.True(Ui.WaitUntil(() => ui.Messages.Count == 2));
+            Assert.Contains(Path.GetFileName(source), ui.Messages.Last());
+            Assert.Equal("Start", Ui.Control<Button>(form, "ButtonStartStopCopy").Text);
         }
 
         [Fact]
@@ -237,6 +248,13 @@ namespace Backup.Tests
             Assert.Empty(combo.Items);
             Assert.Empty(UserSettings.ReadSettings());
             Assert.Equal("Save settings", Ui.Control<Button>(form, "ButtonSaveDeleteSettings").Text);
+
+            // A settings file that cannot be read is reported at start, not taken for an empty one.
+            File.WriteAllText(Path.Combine(temp, "userSettings.xml"), "<ArrayOfUserSettings><UserSettings>");
+            form.Dispose();
+            form = Open();
+            Assert.StartsWith("There is an error in XML document", ui.Messages.Last());
+            Assert.Equal(19, Ui.Control<Panel>(form, "PanelExcludeFiles").Controls.OfType<CheckBox>().Count());
         }
 
         [Fact]
