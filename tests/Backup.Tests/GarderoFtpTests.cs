@@ -104,11 +104,17 @@ namespace Backup.Tests
         {
             string staging = Directory.CreateDirectory(Path.Combine(temp, "staging")).FullName;
             FtpTask(file, "1", staging);
+            // A task whose login fails reports it, and gets no time of a last backup.
+            string other = Path.Combine(source, "b.txt");
+            File.WriteAllText(other, "b");
+            Insert("wrong", other, "1", Soon(3), staging, target: "FTP服务器", ftpip: "127.0.0.1", ftpuser: User, ftppwd: "wrong", ftpnum: port.ToString());
             Reopen();
             Assert.True(RunsBy(1));
+            Assert.Contains(ui.Messages, m => m.Contains("530"));
+            Assert.Equal("", Last(2));
 
             // The local copy is removed once the upload is done.
-            string archive = Assert.Single(Archives(Remote(source), 1, names => Directory.GetFiles(staging, "*", SearchOption.AllDirectories).Length == 0));
+            string archive = Assert.Single(Archives(Remote(source), 1, names => Directory.GetFiles(staging, "a.txt$*", SearchOption.AllDirectories).Length == 0));
             Assert.Matches(@"^a\.txt\$\d{14}\.7z$", archive);
             Assert.Contains("a.txt", Listing(Path.Combine(Remote(source), archive)));
         }
@@ -134,12 +140,15 @@ namespace Backup.Tests
             string recent = "a.txt$" + DateTime.Now.AddDays(-1).ToString("yyyyMMddHHmmss") + ".7z";
             File.WriteAllText(Path.Combine(folder, old), "x");
             File.WriteAllText(Path.Combine(folder, recent), "x");
+            // A file that is no archive of this task is left as it is.
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "x");
             FtpTask(file, "1", Directory.CreateDirectory(Path.Combine(temp, "staging")).FullName, days: "2");
             Reopen();
             Assert.True(RunsBy(1));
 
-            string[] left = Archives(folder, 2, names => !names.Contains(old));
+            string[] left = Archives(folder, 3, names => !names.Contains(old));
             Assert.Contains(recent, left);
+            Assert.Contains("notes.txt", left);
         }
     }
 }

@@ -49,9 +49,11 @@ namespace Backup.Tests
         [Fact]
         public void FolderTaskIsArchivedAtItsTime()
         {
+            // A task without a time is passed over and keeps no other task from running.
+            Insert("no time", file, "1", "", target);
             Insert("folder", source, "2", Soon(3), target);
             Reopen();
-            Assert.True(RunsBy(1));
+            Assert.True(RunsBy(2));
 
             string archive = Assert.Single(Archives(Folder(source), 1));
             Assert.Matches(@"^src\$\d{14}\.7z$", archive);
@@ -86,12 +88,16 @@ namespace Backup.Tests
             File.WriteAllText(other, "c");
             Insert("recent", file, "1", Soon(3), target, period: "1", last: hourAgo);
             Insert("due", other, "1", Soon(4), target, period: "1", last: twoDaysAgo);
+            // A folder that is gone is not backed up, so it gets no time of a last backup.
+            Insert("gone", Path.Combine(temp, "gone"), "2", Soon(3), target);
             Reopen();
             Assert.True(RunsBy(2, twoDaysAgo));
 
             Assert.Equal(new[] { "c.txt" }, Archives(Folder(source), 1).Select(n => n.Split('$')[0]));
             // The skipped task keeps the time of its last backup.
             Assert.Equal(hourAgo, Last(1));
+            Assert.Equal("", Last(3));
+            Assert.Empty(Archives(Folder(Path.Combine(temp, "gone"))));
         }
 
         [Fact]
@@ -118,6 +124,21 @@ namespace Backup.Tests
             Assert.False(Ui.WaitUntil(() => Last(1) != "", 3));
 
             Assert.Equal(new[] { "2.txt", "3.txt" }, Archives(Folder(source), 2).Select(n => n.Split('$')[0]));
+        }
+
+        [Fact]
+        public void ATimeThatPassesBetweenTwoTicksStillRunsOnce()
+        {
+            get_zip zip = new get_zip();
+            Insert("file", file, "1", Soon(1), target);
+            zip.thisallrw = 1;
+            zip.database_allrws = 2;
+            zip.thisrwarr = new classtreefill().getrwarr(1);
+            // The next check comes two and a half seconds later, past the task's second.
+            System.Threading.Thread.Sleep(2500);
+            Assert.True(Ui.WaitUntil(() => { zip.theout(null, null); return Last(1) != ""; }));
+            zip.theout(null, null);
+            Assert.Single(Archives(Folder(source)));
         }
 
         [Fact]

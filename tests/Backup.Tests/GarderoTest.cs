@@ -63,7 +63,7 @@ namespace Backup.Tests
             }
         }
 
-        /// <summary>The task's lastbftime, which the scheduler writes when a backup starts.</summary>
+        /// <summary>The task's lastbftime, which the scheduler writes when a backup is done.</summary>
         protected static string Last(int id)
         {
             using (SQLiteConnection con = new connclass().oledcon())

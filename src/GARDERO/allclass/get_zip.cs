@@ -58,6 +58,10 @@ namespace GARDERO.allclass
         public string run_rwid_;
         // The one scheduler that runs; each check_rw stops the one before it.
         static System.Timers.Timer aTimer;
+        // Held by the tick that is checking or running the tasks, so that only one runs at a time.
+        static object running = new object();
+        // The time up to which the tasks' times have been checked.
+        DateTime lastcheck = DateTime.Now;
         public void getzip()
         {
             
@@ -166,48 +170,62 @@ namespace GARDERO.allclass
         //时间到了
         public void theout(object source, ElapsedEventArgs e)
         {
-            //源库里如果大于授权的，重置为授权的
-            if (thisallrw > database_allrws)
-                thisallrw = database_allrws;
-            //保存数据
-            for (int tempi = 0; tempi < thisallrw; tempi++)
+            // A tick that finds the one before still running returns, and the next tick checks
+            // all the seconds since the last check, so a time passed during a backup or between
+            // two late ticks still runs, once.
+            if (!Monitor.TryEnter(running)) return;
+            DateTime thischeck = DateTime.Now;
+            try
             {
-                // Rows with an empty id are skipped.
-                if (thisrwarr[11, tempi] != "" && zhixtime_ != "")
+                //源库里如果大于授权的，重置为授权的
+                if (thisallrw > database_allrws)
+                    thisallrw = database_allrws;
+                //保存数据
+                for (int tempi = 0; tempi < thisallrw; tempi++)
                 {
-                     //将值赋值
-                    baocdays_ = int.Parse(thisrwarr[4, tempi]);
-                    beifzhouq_ = int.Parse(thisrwarr[5, tempi]);
-                    wjorml_ = int.Parse(thisrwarr[2, tempi]);
-
-                    beifmc_ = thisrwarr[0, tempi];
-                    bfurls_ = thisrwarr[1, tempi];
-                    zhixtime_ = thisrwarr[3, tempi];
-                    bdurls_ = thisrwarr[6, tempi];
-                    ftpip_ = thisrwarr[7, tempi];
-                    ftpuser_ = thisrwarr[8, tempi];
-                    ftppwd_ = thisrwarr[9, tempi];
-                    ftpnum_ = thisrwarr[10, tempi];
-                    rwid_ = thisrwarr[11, tempi];
-                    bendorftp_ = thisrwarr[12, tempi];
-                    lastbftime_ = "";
-
-
-                    if (DateTime.Now.ToLongTimeString().ToString() == (Convert.ToDateTime(zhixtime_).ToLongTimeString().ToString()))
+                    // Rows with an empty id or time are skipped.
+                    if (thisrwarr[11, tempi] != "" && thisrwarr[3, tempi] != "")
                     {
-                        run_rwid_ = rwid_;
+                         //将值赋值
+                        baocdays_ = int.Parse(thisrwarr[4, tempi]);
+                        beifzhouq_ = int.Parse(thisrwarr[5, tempi]);
+                        wjorml_ = int.Parse(thisrwarr[2, tempi]);
+
+                        beifmc_ = thisrwarr[0, tempi];
+                        bfurls_ = thisrwarr[1, tempi];
+                        zhixtime_ = thisrwarr[3, tempi];
+                        bdurls_ = thisrwarr[6, tempi];
+                        ftpip_ = thisrwarr[7, tempi];
+                        ftpuser_ = thisrwarr[8, tempi];
+                        ftppwd_ = thisrwarr[9, tempi];
+                        ftpnum_ = thisrwarr[10, tempi];
+                        rwid_ = thisrwarr[11, tempi];
+                        bendorftp_ = thisrwarr[12, tempi];
+                        lastbftime_ = "";
+
+
+                        DateTime zhixdt = thischeck.Date + Convert.ToDateTime(zhixtime_).TimeOfDay;
+                        if (zhixdt > lastcheck && zhixdt <= thischeck)
+                        {
+                            run_rwid_ = rwid_;
                         
-                        //创建备份线程
-                        Thread thiszt = null;
-                        // Join keeps the tick waiting until the backup ends. The shared fields
-                        // cannot change while runzip reads them; runzip writes lastbftime when a
-                        // backup starts.
-                        thiszt = new Thread(new ThreadStart(runzip));
-                        thiszt.IsBackground = true;
-                        thiszt.Start();
-                        thiszt.Join();
+                            //创建备份线程
+                            Thread thiszt = null;
+                            // Join keeps the tick waiting until the backup ends, and no other tick
+                            // runs meanwhile, so the shared fields cannot change while runzip reads
+                            // them; runzip writes lastbftime when a backup is done.
+                            thiszt = new Thread(new ThreadStart(runzip));
+                            thiszt.IsBackground = true;
+                            thiszt.Start();
+                            thiszt.Join();
+                        }
                     }
                 }
+            }
+            finally
+            {
+                lastcheck = thischeck;
+                Monitor.Exit(running);
             }
         }
 
@@ -271,11 +289,8 @@ namespace GARDERO.allclass
             datef = backlastdt - DateTime.Now;
             if (datef.TotalSeconds < 0)//现在时间晚于下次备份时间
             {
-                // The time is stored with current-culture formatting and read back by
-                // Convert.ToDateTime above, so both must use the same culture. Quotes
-                // in the id are doubled.
-                mysql_update1 = "update bfrw set lastbftime='" + DateTime.Now.ToLocalTime().ToString() + "' where id='" + (run_rwid_ ?? "").Replace("'", "''") + "'";
-                updatebyid(mysql_update1);
+                // Set once the archive is written, or uploaded for FTP.
+                bool backedup = false;
                 if (diskpath == "本地计算机")
                 {
                 if (beiftype == 1)
@@ -300,10 +315,11 @@ namespace GARDERO.allclass
                                 // Archive name is <name>$yyyyMMddHHmmss.7z. getfiledatetime
                                 // depends on the '$' and the 14-digit stamp.
                                 tmp.CompressFiles(thisdisk + "\\" + onlypath + @"\" + filename + "$" + this_nyrsfm + ".7z", onethispath);
+                                backedup = true;
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                MessageBox.Show(ex.Message.ToString());
                             }
 
                         }
@@ -321,7 +337,7 @@ namespace GARDERO.allclass
                 else if (beiftype == 2)
                 {
                     string onlypath = create_directory(onethispath);
-                    if (Directory.Exists(thisdisk))
+                    if (Directory.Exists(onethispath))
                     {
 
                         try
@@ -338,10 +354,11 @@ namespace GARDERO.allclass
                             try
                             {
                                 tmp.CompressDirectory(onethispath, thisdisk + "\\" + onlypath + @"\" + thisonlypath + "$" + this_nyrsfm + ".7z");
+                                backedup = true;
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                MessageBox.Show(ex.Message.ToString());
                             }
 
                         }
@@ -407,7 +424,8 @@ namespace GARDERO.allclass
                                     FileStruct[] flist = cl.ListFiles();
                                     for (int k = 0; k < flist.Length; k++)
                                     {
-                                        if (check_ftp_file(getfiledatetime(flist[k].Name), days))
+                                        // Only this task's archives, named <name>$<stamp>.7z, are candidates.
+                                        if (flist[k].Name.StartsWith(filename + "$") && check_ftp_file(getfiledatetime(flist[k].Name), days))
                                         {
                                             cl.DeleteFile(flist[k].Name);
                                         }
@@ -424,14 +442,14 @@ namespace GARDERO.allclass
                                             System.IO.File.Delete(fullpath);
 
                                         }
-                                        
+                                        backedup = true;
                                     }
                                        
 
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
-
+                                    MessageBox.Show(ex.Message.ToString());
                                 }
 
                             }
@@ -449,7 +467,7 @@ namespace GARDERO.allclass
                     else if (beiftype == 2)
                     {
                         string onlypath = create_directory(onethispath);
-                        if (Directory.Exists(thisdisk))
+                        if (Directory.Exists(onethispath))
                         {
 
                             try
@@ -487,7 +505,7 @@ namespace GARDERO.allclass
                                     FileStruct[] flist = cl.ListFiles();
                                     for (int k = 0; k < flist.Length; k++)
                                     {
-                                        if (check_ftp_file(getfiledatetime(flist[k].Name), days))
+                                        if (flist[k].Name.StartsWith(thisonlypath + "$") && check_ftp_file(getfiledatetime(flist[k].Name), days))
                                         {
                                             cl.DeleteFile(flist[k].Name);
                                         }
@@ -501,12 +519,12 @@ namespace GARDERO.allclass
                                         {
                                             System.IO.File.Delete(fullpath);
                                         }
-                                            
+                                        backedup = true;
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
-
+                                    MessageBox.Show(ex.Message.ToString());
                                 }
 
                             }
@@ -518,7 +536,14 @@ namespace GARDERO.allclass
                         }
                     }
                 }
-               
+                if (backedup)
+                {
+                    // The time is stored with current-culture formatting and read back by
+                    // Convert.ToDateTime above, so both must use the same culture. Quotes
+                    // in the id are doubled.
+                    mysql_update1 = "update bfrw set lastbftime='" + DateTime.Now.ToLocalTime().ToString() + "' where id='" + (run_rwid_ ?? "").Replace("'", "''") + "'";
+                    updatebyid(mysql_update1);
+                }
             }
         }
 
