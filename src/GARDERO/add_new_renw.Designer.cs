@@ -188,7 +188,8 @@ namespace GARDERO
 					string thisisyanz = this.radio_yas.Text.Trim();
 					string thisisbys = this.radio_buys.Text.Trim();
 
-					int thisbacdays = Convert.ToInt32(this.textBox_baocdays.Text.Trim());
+					// An empty box counts as below 0, so it gets the message below.
+					int thisbacdays = int.TryParse(this.textBox_baocdays.Text.Trim(), out int typeddays) ? typeddays : -1;
 					if (thisbacdays < 0)
 					{
 						System.Windows.Forms.MessageBox.Show("保存天数不能小于0");
@@ -198,6 +199,13 @@ namespace GARDERO
 					else
 					{
 						string thiszhouq = this.textBox_zhouq.Text.Trim();
+						if (!int.TryParse(thiszhouq, out int typedzhouq))
+						{
+							System.Windows.Forms.MessageBox.Show("执行周期不能大于3位，且必须为半角数字！");
+							this.tabControl1.SelectTab("ftppz");
+							this.textBox_zhouq.Focus();
+							return;
+						}
 
 						string thiszhixtime = this.dateTimePicker_zhixtime.Value.ToLongTimeString();
 
@@ -307,6 +315,7 @@ namespace GARDERO
 								this.Close();
 							}
 						}
+						dbcon.Close();
 
 					}
 				}

@@ -164,9 +164,9 @@ namespace GARDERO
             string wjorml = textBox_wjorml.Text.Trim();
             string radio_yas = this.radio_yas.Text.Trim();      //两个单选项
             string radio_buys = this.radio_buys.Text.Trim();
-            // Convert.ToInt32 throws on empty or non-numeric text; the KeyPress filter limits
-            // typed input to at most three digits.
-            int baocdays = Convert.ToInt32(textBox_baocdays.Text.Trim());
+            // Empty text, which the KeyPress filter lets Backspace leave, counts as below 0 and
+            // gets the message below; the filter limits typed input to at most three digits.
+            int baocdays = int.TryParse(textBox_baocdays.Text.Trim(), out int typeddays) ? typeddays : -1;
 
             if (baocdays < 0)
             {
@@ -178,6 +178,13 @@ namespace GARDERO
             }
 
             string beifzq = textBox_zhouq.Text.Trim();
+            if (!int.TryParse(beifzq, out int typedzq))
+            {
+                MessageBox.Show("执行周期不能大于3位，且必须为半角数字！");
+                this.tabControl1.SelectTab("ftppz");
+                this.textBox_zhouq.Focus();
+                return;
+            }
             // Stored as ToLongTimeString, whose format follows the current culture. The duplicate
             // check compares this exact string and Load parses it back into the picker, so every
             // writer of zhixtime must use the same format.
@@ -357,10 +364,11 @@ namespace GARDERO
                         zipclass.check_rw();
 
                         //设置备份任务选中换行
-                        frm1.beifrw.Rows[int.Parse(this.select_hang.Text)].Selected = true;
-                        // The row selected above uses the index captured in Load, so this assumes
-                        // the refilled grid keeps its row order; row 0 is then unselected.
+                        // Row 0, which the refilled grid selects, is unselected first, then the
+                        // edited row is selected by the index captured in Load, so this assumes
+                        // the refilled grid keeps its row order.
                         frm1.beifrw.Rows[0].Selected = false;
+                        frm1.beifrw.Rows[int.Parse(this.select_hang.Text)].Selected = true;
 
                         //备份盘里的标题
                         frm1.tabControl1.TabPages[0].Text = "备份任务[" + add_beifrw + "]个"; //根据全局变量显示任务条数
@@ -371,6 +379,7 @@ namespace GARDERO
                         //======关闭结束======
                     }
                 }
+                cn.Close();
             }             
         }
 
@@ -538,6 +547,7 @@ namespace GARDERO
             }
 
             dr.Close();   
+            con.Close();
         }
 
         private void button_ftptest_Click(object sender, EventArgs e)

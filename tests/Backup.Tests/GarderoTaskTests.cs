@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GARDERO;
+using GARDERO.allclass;
 using Xunit;
 
 namespace Backup.Tests
@@ -24,6 +25,21 @@ namespace Backup.Tests
         static T Get<T>(Form dialog, string name) => Ui.Control<T>(dialog, name);
 
         void Save(Form dialog) => Ui.Click(dialog, "button_savepz_Click");
+
+        // Emptied with Backspace, the days and the period box each stop the save with a message.
+        void EmptyNumberBoxesAreRefused(Form dialog)
+        {
+            int before = ui.Messages.Count;
+            foreach (TextBox box in new[] { Get<TextBox>(dialog, "textBox_baocdays"), Get<TextBox>(dialog, "textBox_zhouq") })
+            {
+                string kept = box.Text;
+                box.Text = "";
+                Save(dialog);
+                box.Text = kept;
+            }
+            Assert.Equal(new[] { "保存天数不能小于0", "执行周期不能大于3位，且必须为半角数字！" }, ui.Messages.Skip(before));
+            ui.Messages.RemoveRange(before, 2);
+        }
 
         // The target box sits on the first tab, which a user opens before changing it.
         static void Target(Form dialog, int index)
@@ -49,6 +65,16 @@ namespace Backup.Tests
             Assert.Equal("本地计算机[" + target + "]", Cell(form, 0, 2));
             Assert.Equal("备份任务[2]个", form.tabControl1.TabPages[0].Text);
             Assert.Equal("2个备份任务内免费,超过两个请到官网购买,目前共有任务[2]个", form.label_countrw.Text);
+
+            // The list fills again on the same grid, and each read closes its connection.
+            classtreefill fill = (classtreefill)Ui.Get(form, "classauto");
+            Assert.Equal(2, fill.filldatagrid(form.beifrw));
+            Assert.Equal(2, form.beifrw.Rows.Count);
+            Assert.Equal(System.Data.ConnectionState.Closed, fill.oledCon.State);
+            fill.getrwarr(2);
+            Assert.Equal(System.Data.ConnectionState.Closed, fill.oledCon.State);
+            fill.filllistview(new ListView());
+            Assert.Equal(System.Data.ConnectionState.Closed, fill.oledCon.State);
         }
 
         [Fact]
@@ -106,6 +132,7 @@ namespace Backup.Tests
             Target(add, 0);
             ui.Pick = target;
             Ui.Click(add, "button_bendll_Click");
+            EmptyNumberBoxesAreRefused(add);
             Get<DateTimePicker>(add, "dateTimePicker_zhixtime").Value = DateTime.Today.AddHours(9);
             Save(add);
             ui.Pick = file;
@@ -156,6 +183,7 @@ namespace Backup.Tests
             form.beifrw.CurrentCell = form.beifrw.Rows[1].Cells[0];
             editrow edit = new editrow(form);
             edit.Show();
+            EmptyNumberBoxesAreRefused(edit);
             TextBox name = Get<TextBox>(edit, "textBox_beifmc");
             name.Text = "";
             Save(edit);

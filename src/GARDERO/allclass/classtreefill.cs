@@ -66,6 +66,11 @@ namespace GARDERO.allclass
             {
                 MessageBox.Show(ex.Message.ToString());
             }
+            finally
+            {
+                oleRed?.Close();
+                oledCon?.Close();
+            }
         }
 
 
@@ -119,6 +124,11 @@ namespace GARDERO.allclass
                 MessageBox.Show(ex.Message.ToString());
                 return aa;
             }
+            finally
+            {
+                oleRed?.Close();
+                oledCon?.Close();
+            }
         }
 
         /// <summary>
@@ -142,7 +152,9 @@ namespace GARDERO.allclass
                 oledcmd.CommandText = strSQLcom;
                 oleRed = oledcmd.ExecuteReader();
 
-                // The eight values passed to Rows.Add below must stay in this column order.
+                // A new table each call, so that a second call refills the grid. The eight values
+                // passed to Rows.Add below must stay in this column order.
+                dt_beifrw = new DataTable();
                 dt_beifrw.Columns.Add("备份任务名称");
                 dt_beifrw.Columns.Add("备份文件或目录");
                 dt_beifrw.Columns.Add("备份到");
@@ -224,6 +236,11 @@ namespace GARDERO.allclass
             {
                 MessageBox.Show(ex.Message.ToString());
                 return 0;
+            }
+            finally
+            {
+                oleRed?.Close();
+                oledCon?.Close();
             }
         }
         /////////////////////////////帮助具体函数//////////////////////////////////////
