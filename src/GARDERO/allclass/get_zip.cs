@@ -204,8 +204,10 @@ namespace GARDERO.allclass
                         lastbftime_ = "";
 
 
-                        DateTime zhixdt = thischeck.Date + Convert.ToDateTime(zhixtime_).TimeOfDay;
-                        if (zhixdt > lastcheck && zhixdt <= thischeck)
+                        // The task's first time after the last check, on that day or the next.
+                        DateTime zhixdt = lastcheck.Date + Convert.ToDateTime(zhixtime_).TimeOfDay;
+                        if (zhixdt <= lastcheck) zhixdt = zhixdt.AddDays(1);
+                        if (zhixdt <= thischeck)
                         {
                             run_rwid_ = rwid_;
                         
