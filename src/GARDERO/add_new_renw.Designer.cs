@@ -199,7 +199,7 @@ namespace GARDERO
 					else
 					{
 						string thiszhouq = this.textBox_zhouq.Text.Trim();
-						if (!int.TryParse(thiszhouq, out int typedzhouq))
+						if (!int.TryParse(thiszhouq, out _))
 						{
 							System.Windows.Forms.MessageBox.Show("执行周期不能大于3位，且必须为半角数字！");
 							this.tabControl1.SelectTab("ftppz");

@@ -178,7 +178,7 @@ namespace GARDERO
             }
 
             string beifzq = textBox_zhouq.Text.Trim();
-            if (!int.TryParse(beifzq, out int typedzq))
+            if (!int.TryParse(beifzq, out _))
             {
                 MessageBox.Show("执行周期不能大于3位，且必须为半角数字！");
                 this.tabControl1.SelectTab("ftppz");
