@@ -169,7 +169,7 @@ public partial class MainForm : Form
 
     private void LoadAllExtensionCheckBoxes()
     {
-        Point initalLocation = new(27, 27);
+        Point initialLocation = new(27, 27);
         int width = 54;
         int height = 18;
         int spaceBetweenHor = 5;
@@ -187,14 +187,14 @@ public partial class MainForm : Form
                 {
                     Size = new(width, height), 
                     BackColor = panelColor,
-                    Location = new(initalLocation.X + splitEx.IndexOf(splitExt) * (spaceBetweenHor + width), initalLocation.Y),
+                    Location = new(initialLocation.X + splitEx.IndexOf(splitExt) * (spaceBetweenHor + width), initialLocation.Y),
                     Text = splitExt,
                     Font = new("SF Mono", 7)
                 };
                 PanelExcludeFiles.Controls.Add(chBoxExtension);
                 chBoxExtension.Click += ExtensionCheckBox_Click;
             }
-            initalLocation = new(initalLocation.X,initalLocation.Y + spaceBetweenVer  + height);
+            initialLocation = new(initialLocation.X,initialLocation.Y + spaceBetweenVer  + height);
         }
     }
 
@@ -409,12 +409,12 @@ public partial class MainForm : Form
                 string name = Microsoft.VisualBasic.Interaction.InputBox("Enter a name for the setting.\nThis is not required, if you don't, the source directory along with the destination directory will be displayed in the combo box where you can find your previously saved settings!","Enter a name for your new setting!");
                 // When zip is off the setting records NoCompression, which the load path reads
                 // back as zip disabled.
-                int compressionLevelToUse = ChBoxZip.Checked ? (int)compressionLevel : (int)CompressionLevel.NoCompression;
+                CompressionLevel compressionLevelToUse = ChBoxZip.Checked ? compressionLevel : CompressionLevel.NoCompression;
                 
                 // The id is taken by pre-incrementing the greatest known id, so ids keep growing
                 // even after deletes; the id is consumed even if the duplicate check then rejects
                 // the setting.
-                UserSettings newSetting = new UserSettings((CompressionLevel)compressionLevelToUse, timeMode, destDir, sourceDir, TrackBarTime.Value, ++greatestSettingIndex, name, ChBoxExclude.Checked ? new List<string>(chosenExtensions) : new List<string>());
+                UserSettings newSetting = new UserSettings(compressionLevelToUse, timeMode, destDir, sourceDir, TrackBarTime.Value, ++greatestSettingIndex, name, ChBoxExclude.Checked ? new List<string>(chosenExtensions) : new List<string>());
 
                 if(SettingAlreadyExists(newSetting))
                 {
@@ -608,7 +608,7 @@ public partial class MainForm : Form
         ProgressBarMain.Minimum = 0;
         ProgressBarMain.Maximum = backupItems.Count;
         ProgressBarMain.Value = itemsTransferred;
-        LabelProgress.Text = ((float)itemsTransferred / (float)backupItems.Count * 100.0f).ToString("0.00") + "%";
+        LabelProgress.Text = ((float)itemsTransferred / backupItems.Count * 100.0f).ToString("0.00") + "%";
         
         LabelSeconds.Text = FormatTime(secondsPassed) + ")";
         LabelMinutes.Text = "(" + FormatTime(minutesPassed);

@@ -52,12 +52,12 @@ namespace FileBackup
         /// Removes only the first entry with a matching ID. Any duplicates stay in the list. With
         /// writeNewSettings false, only the in-memory list changes.
         /// </summary>
-        public static void DeleteSetting(List<FileBackup.UserSettings> allSettings, int settingId, bool writeNewSettings, bool showError = true)
+        public static void DeleteSetting(List<UserSettings> allSettings, int settingId, bool writeNewSettings, bool showError = true)
         {
-            int setingIndex = allSettings.FindIndex(el => el.ID == settingId);
-            if (setingIndex > -1)
+            int settingIndex = allSettings.FindIndex(el => el.ID == settingId);
+            if (settingIndex > -1)
             {
-                allSettings.RemoveAt(setingIndex);
+                allSettings.RemoveAt(settingIndex);
 
                 if (writeNewSettings) WriteSettings(allSettings);
             }
@@ -68,11 +68,11 @@ namespace FileBackup
         }
 
 
-        public static void WriteSettings(List<FileBackup.UserSettings> settingsList)
+        public static void WriteSettings(List<UserSettings> settingsList)
         {
             DataHandler.WriteMultiple(SettingsPath, settingsList);
         }
-        public static List<FileBackup.UserSettings> ReadSettings()
+        public static List<UserSettings> ReadSettings()
         {
             return DataHandler.ReadAll(SettingsPath);
         }
