@@ -52,7 +52,7 @@ namespace GARDERO.allclass
         public string temp_zip= Application.StartupPath + @"\temp_zip";
         public string err_zip;
 
-        public SevenZip.SevenZipCompressor tmp = new SevenZip.SevenZipCompressor();
+        public SevenZip.SevenZipCompressor compressor = new SevenZip.SevenZipCompressor();
         public string mysql_update1;
         
         public string run_rwid_;
@@ -82,8 +82,7 @@ namespace GARDERO.allclass
             string ontstrdm = "";//每个授权加密的码
             string database_allrws_ = "";//授权的备份数量
             connclass tclass = new connclass();
-            SQLiteConnection thiscon = null;
-            thiscon = tclass.oledcon();
+            SQLiteConnection thiscon = tclass.oledcon();
             thiscon.Open();
             SQLiteCommand thiscom = new SQLiteCommand("select * from temp where only1='alritro.net'", thiscon);
             IDataReader ithisread = thiscom.ExecuteReader();
@@ -109,7 +108,7 @@ namespace GARDERO.allclass
                 all thiszz = new all();
                 database_allrws = thiszz.default_rws;
             }
-            SevenZip.SevenZipBase.SetLibraryPath(Application.StartupPath + "\\\\config\\\\7z.dll");
+            SevenZip.SevenZipBase.SetLibraryPath(Application.StartupPath + "\\config\\7z.dll");
             aTimer?.Dispose();
             aTimer = new System.Timers.Timer(1000);
             aTimer.Elapsed += new ElapsedEventHandler(theout);
@@ -127,8 +126,7 @@ namespace GARDERO.allclass
             //操作数据库
 
             connclass tclass = new connclass();
-            SQLiteConnection thiscon = null;
-            thiscon = tclass.oledcon();
+            SQLiteConnection thiscon = tclass.oledcon();
             thiscon.Open();
             SQLiteCommand thiscom = new SQLiteCommand(mysql, thiscon);
             IDataReader ithisread = thiscom.ExecuteReader();
@@ -149,8 +147,7 @@ namespace GARDERO.allclass
             //操作数据库
             int phsuccess;
             connclass tclass = new connclass();
-            SQLiteConnection thiscon = null;
-            thiscon = tclass.oledcon();
+            SQLiteConnection thiscon = tclass.oledcon();
             thiscon.Open();
             SQLiteCommand thiscom = new SQLiteCommand(mysql, thiscon);
             phsuccess = thiscom.ExecuteNonQuery();
@@ -212,11 +209,10 @@ namespace GARDERO.allclass
                             run_rwid_ = rwid_;
                         
                             //创建备份线程
-                            Thread thiszt = null;
                             // Join keeps the tick waiting until the backup ends, and no other tick
                             // runs meanwhile, so the shared fields cannot change while runzip reads
                             // them; runzip writes lastbftime when a backup is done.
-                            thiszt = new Thread(new ThreadStart(runzip));
+                            Thread thiszt = new Thread(new ThreadStart(runzip));
                             thiszt.IsBackground = true;
                             thiszt.Start();
                             thiszt.Join();
@@ -239,10 +235,9 @@ namespace GARDERO.allclass
         /// <returns></returns>
         public string create_directory(string fileurl)
         {
-            char[] ch42={':'};
-            string[] arr23 = fileurl.Split(ch42);
+            string[] parts = fileurl.Split(':');
             // A path with no drive, such as "/data/x", has its separators turned into '-' whole.
-            string path = arr23.Length > 1 ? (arr23[0]) + (arr23[1]).Replace(@"\","-") : fileurl.Replace(@"\", "-").Replace("/", "-");
+            string path = parts.Length > 1 ? parts[0] + parts[1].Replace(@"\","-") : fileurl.Replace(@"\", "-").Replace("/", "-");
             return path;
             
         }
@@ -316,18 +311,18 @@ namespace GARDERO.allclass
                             {
                                 // Archive name is <name>$yyyyMMddHHmmss.7z. getfiledatetime
                                 // depends on the '$' and the 14-digit stamp.
-                                tmp.CompressFiles(thisdisk + "\\" + onlypath + @"\" + filename + "$" + this_nyrsfm + ".7z", onethispath);
+                                compressor.CompressFiles(thisdisk + "\\" + onlypath + @"\" + filename + "$" + this_nyrsfm + ".7z", onethispath);
                                 backedup = true;
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show(ex.Message.ToString());
+                                MessageBox.Show(ex.Message);
                             }
 
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message.ToString());
+                            MessageBox.Show(ex.Message);
                         }
 
                     }
@@ -355,18 +350,18 @@ namespace GARDERO.allclass
 
                             try
                             {
-                                tmp.CompressDirectory(onethispath, thisdisk + "\\" + onlypath + @"\" + thisonlypath + "$" + this_nyrsfm + ".7z");
+                                compressor.CompressDirectory(onethispath, thisdisk + "\\" + onlypath + @"\" + thisonlypath + "$" + this_nyrsfm + ".7z");
                                 backedup = true;
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show(ex.Message.ToString());
+                                MessageBox.Show(ex.Message);
                             }
 
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message.ToString());
+                            MessageBox.Show(ex.Message);
                         }
 
                     }
@@ -396,7 +391,7 @@ namespace GARDERO.allclass
                                 try
                                 {
 
-                                    tmp.CompressFiles(fullpath, onethispath);
+                                    compressor.CompressFiles(fullpath, onethispath);
 
                                     // For FTP the archive is first built locally, then uploaded.
                                     // The local copy is deleted only after a successful upload.
@@ -451,13 +446,13 @@ namespace GARDERO.allclass
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(ex.Message.ToString());
+                                    MessageBox.Show(ex.Message);
                                 }
 
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show(ex.Message.ToString());
+                                MessageBox.Show(ex.Message);
                             }
 
                         }
@@ -485,7 +480,7 @@ namespace GARDERO.allclass
                                 string fullpath = thisdisk + "\\" + onlypath + @"\" + thisonlypath + "$" + this_nyrsfm + ".7z";
                                 try
                                 {
-                                    tmp.CompressDirectory(onethispath, fullpath);
+                                    compressor.CompressDirectory(onethispath, fullpath);
 
                                     ftpclient cl = new ftpclient(new System.Uri(@"ftp://" + ip + ":" + port), username, password);
 
@@ -526,13 +521,13 @@ namespace GARDERO.allclass
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(ex.Message.ToString());
+                                    MessageBox.Show(ex.Message);
                                 }
 
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show(ex.Message.ToString());
+                                MessageBox.Show(ex.Message);
                             }
 
                         }
@@ -553,18 +548,10 @@ namespace GARDERO.allclass
         //获取ftp文件名的时间
         public DateTime getfiledatetime(string filename)
         {
-            string h = filename;
-
-            char[] cho10 = { '$' };
-            string[] arr10 = h.Split(cho10);
-            string han2 = arr10[arr10.Length - 1];
-            
-            char[] cho11 = { '.' };
-            string[] arr11 = han2.Split(cho11);
-            string ppx = arr11[0];
-            string date_filename = ppx.Substring(0, 4) + "-" + ppx.Substring(4, 2) + "-" + ppx.Substring(6, 2) + " " + ppx.Substring(8, 2) + ":" + ppx.Substring(10, 2) + ":" + ppx.Substring(12,2);
-            DateTime file_daoqdate1 = DateTime.Parse(date_filename);
-            return file_daoqdate1;
+            string[] parts = filename.Split('$');
+            string stamp = parts[parts.Length - 1].Split('.')[0];
+            string date_filename = stamp.Substring(0, 4) + "-" + stamp.Substring(4, 2) + "-" + stamp.Substring(6, 2) + " " + stamp.Substring(8, 2) + ":" + stamp.Substring(10, 2) + ":" + stamp.Substring(12,2);
+            return DateTime.Parse(date_filename);
         
         }
         /// <summary>
@@ -575,12 +562,10 @@ namespace GARDERO.allclass
         /// <returns></returns>
         public bool check_ftp_file(DateTime filenametime, double baoctians)
         {
-                DateTime FileModify = filenametime;
                 //计算文件修改时间+备份周期得到文件过期时间
-                DateTime file_daoqdate = FileModify.AddDays(baoctians);
+                DateTime file_daoqdate = filenametime.AddDays(baoctians);
                 //文件过期时间和当前系统时间的间隔
                 TimeSpan datef = file_daoqdate-DateTime.Now;
-                double f = datef.TotalSeconds;
                 if (datef.TotalSeconds<0)
                 {
                     return true;
@@ -612,7 +597,7 @@ namespace GARDERO.allclass
                         if (fsinfo is System.IO.FileInfo)
                         {
                             fi = (System.IO.FileInfo)fsinfo;
-                            path = fi.FullName.ToString();
+                            path = fi.FullName;
                             if (path.Contains(filename))//文件名包含这个
                             {
                                 FileModify = fi.LastWriteTime;
@@ -620,7 +605,6 @@ namespace GARDERO.allclass
                                 file_daoqdate = FileModify.AddDays(baoctians);
                                 //文件过期时间和当前系统时间的间隔
                                 TimeSpan datef = file_daoqdate - DateTime.Now;
-                                double f = datef.TotalSeconds;
                                 if (datef.TotalSeconds < 0)
                                 {
                                     fi.Delete();
@@ -643,7 +627,7 @@ namespace GARDERO.allclass
             }
             catch (Exception Ex)
             {
-                MessageBox.Show(Ex.Message.ToString());
+                MessageBox.Show(Ex.Message);
                 return "删除失败";
             }
         }
@@ -662,7 +646,7 @@ namespace GARDERO.allclass
             }
             catch (Exception Ex)
             {
-                MessageBox.Show(Ex.Message.ToString());
+                MessageBox.Show(Ex.Message);
                 return "删除失败";
             }
         }
