@@ -43,18 +43,18 @@ namespace GARDERO.allclass
                     newitems.SubItems.Add(oleRed[1].ToString().Trim());
                     newitems.SubItems.Add(oleRed[2].ToString().Trim());
                     newitems.SubItems.Add(oleRed[3].ToString().Trim());
-                    string yyy;
+                    string copymode;
                     // Only the exact text "1" means ZIP. Any other value, including empty or null,
                     // shows as a direct copy.
                     if (oleRed[4].ToString().Trim() == "1")
                     {
-                        yyy = "ZIP压缩";
+                        copymode = "ZIP压缩";
                     }
                     else
                     {
-                        yyy = "直接COPY";
+                        copymode = "直接COPY";
                     }
-                    newitems.SubItems.Add(yyy);
+                    newitems.SubItems.Add(copymode);
                     newitems.SubItems.Add(oleRed[5].ToString().Trim());
                     newitems.SubItems.Add(oleRed[6].ToString().Trim());
                     newitems.SubItems.Add(oleRed[7].ToString().Trim());
@@ -64,7 +64,7 @@ namespace GARDERO.allclass
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -83,8 +83,8 @@ namespace GARDERO.allclass
             // Returns a grid indexed [field, row]. Field 0-12 is as assigned below, and rows are
             // in id-descending order. On any exception a message is shown and a 0×0 array is
             // returned.
-            string[,] vaa = new string[allang, allang];
-            string[,] aa = new string[0, 0];
+            string[,] rwarr = new string[allang, allang];
+            string[,] emptyarr = new string[0, 0];
             try
             {
                 int j = 0;
@@ -96,33 +96,33 @@ namespace GARDERO.allclass
                 oledcmd = new SQLiteCommand(oledCon);
                 oledcmd.CommandText = strSQLcom;
                 oleRed = oledcmd.ExecuteReader();
-                vaa = new string[allang * 14, allang*14];
+                rwarr = new string[allang * 14, allang*14];
                 while (oleRed.Read())
                 {
                     // Columns are read by name here, so the SELECT order does not affect this
                     // method.
-                    vaa[0, j] = oleRed["beifname"].ToString().Trim();
-                    vaa[1, j] = oleRed["beifwj"].ToString().Trim();
-                    vaa[2, j] = oleRed["wjorml"].ToString().Trim();
-                    vaa[3, j] = oleRed["zhixtime"].ToString().Trim();
-                    vaa[4, j] = oleRed["baocdays"].ToString().Trim();
-                    vaa[5, j] = oleRed["beifzq"].ToString().Trim();
-                    vaa[6, j] = oleRed["bend"].ToString().Trim();
-                    vaa[7, j] = oleRed["ftpip"].ToString().Trim();
-                    vaa[8, j] = oleRed["ftpuser"].ToString().Trim();
-                    vaa[9, j] = oleRed["ftppwd"].ToString().Trim();
-                    vaa[10, j] = oleRed["ftpnum"].ToString().Trim();
-                    vaa[11, j] = oleRed["id"].ToString().Trim();
-                    vaa[12, j] = oleRed["beifmb"].ToString().Trim();
+                    rwarr[0, j] = oleRed["beifname"].ToString().Trim();
+                    rwarr[1, j] = oleRed["beifwj"].ToString().Trim();
+                    rwarr[2, j] = oleRed["wjorml"].ToString().Trim();
+                    rwarr[3, j] = oleRed["zhixtime"].ToString().Trim();
+                    rwarr[4, j] = oleRed["baocdays"].ToString().Trim();
+                    rwarr[5, j] = oleRed["beifzq"].ToString().Trim();
+                    rwarr[6, j] = oleRed["bend"].ToString().Trim();
+                    rwarr[7, j] = oleRed["ftpip"].ToString().Trim();
+                    rwarr[8, j] = oleRed["ftpuser"].ToString().Trim();
+                    rwarr[9, j] = oleRed["ftppwd"].ToString().Trim();
+                    rwarr[10, j] = oleRed["ftpnum"].ToString().Trim();
+                    rwarr[11, j] = oleRed["id"].ToString().Trim();
+                    rwarr[12, j] = oleRed["beifmb"].ToString().Trim();
                     j++;
                 }
                 oleRed.Close();
-                return vaa;
+                return rwarr;
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
-                return aa;
+                MessageBox.Show(ex.Message);
+                return emptyarr;
             }
             finally
             {
@@ -167,50 +167,41 @@ namespace GARDERO.allclass
                 while (oleRed.Read())
                 {
                     j++;
-                    string yyy;
-                    string saagff = oleRed[0].ToString().Trim();
-                    string saagff1 = oleRed[1].ToString().Trim();
-                    string saagff2 = oleRed[2].ToString().Trim();
-                    string saagff99 = oleRed[9].ToString().Trim();
-                    string saagff10 = oleRed[10].ToString().Trim();
-                    string saagff11 = oleRed[11].ToString().Trim();
-                    string saagff3;
+                    string beifname = oleRed[0].ToString().Trim();
+                    string beifwj = oleRed[1].ToString().Trim();
+                    string beifmb = oleRed[2].ToString().Trim();
+                    string bend = oleRed[9].ToString().Trim();
+                    string ftpip = oleRed[10].ToString().Trim();
+                    string ftpuser = oleRed[11].ToString().Trim();
+                    string beifdao;
                     // The destination text depends on the exact stored label. Local jobs show bend
                     // in brackets, FTP jobs show the IP and user, and any other label shows as
                     // "1".
-                    if (saagff2 == "本地计算机")
+                    if (beifmb == "本地计算机")
                     {
-                        saagff3 = saagff2 + "[" + saagff99 + "]";
+                        beifdao = beifmb + "[" + bend + "]";
                     }
-                    else if (saagff2 == "FTP服务器")
+                    else if (beifmb == "FTP服务器")
                     {
-                        saagff3 = saagff2 + "[IP=" + saagff10 + "],[FTPUSER=" + saagff11 + "]";
-                    }
-                    else
-                    {
-                        saagff3 = "1";
-                    }
-                    string saagff4 = oleRed[3].ToString().Trim();
-                    if (oleRed[4].ToString().Trim() == "1")
-                    {
-                        yyy = "ZIP压缩";
+                        beifdao = beifmb + "[IP=" + ftpip + "],[FTPUSER=" + ftpuser + "]";
                     }
                     else
                     {
-                        yyy = "直接COPY";
+                        beifdao = "1";
                     }
-                    string saagff5 = oleRed[5].ToString().Trim();
-                    string saagff6 = oleRed[6].ToString().Trim();
-                    string saagff7 = oleRed[7].ToString().Trim();
-                    string saagff8 = oleRed[8].ToString().Trim();
-                    dt_beifrw.Rows.Add(saagff
-                        , saagff1
-                        , saagff3
-                        , saagff4
-                        , saagff5
-                        , saagff6
-                        , saagff7
-                        , saagff8);
+                    string zhixtime = oleRed[3].ToString().Trim();
+                    string baocdays = oleRed[5].ToString().Trim();
+                    string beifzq = oleRed[6].ToString().Trim();
+                    string lastbftime = oleRed[7].ToString().Trim();
+                    string id = oleRed[8].ToString().Trim();
+                    dt_beifrw.Rows.Add(beifname
+                        , beifwj
+                        , beifdao
+                        , zhixtime
+                        , baocdays
+                        , beifzq
+                        , lastbftime
+                        , id);
 
                 }
                 oleRed.Close();
@@ -234,7 +225,7 @@ namespace GARDERO.allclass
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return 0;
             }
             finally
