@@ -123,7 +123,7 @@ namespace GARDERO
 		}
 		private void textBox_baocdays_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_baocdays.Text.Length < 3) || Convert.ToInt16(e.KeyChar) == 8))
+			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_baocdays.Text.Length < 3) || Convert.ToInt16(e.KeyChar) == (int)Keys.Back))
 			{
 				e.Handled = true;//值不显示 
 				this.richTextBox2.AppendText("\n保存天数不能大于3位，且必须为半角数字！\n");
@@ -131,7 +131,7 @@ namespace GARDERO
 		}
 		private void textBox_zhouq_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_zhouq.Text.Length < 3) || Convert.ToInt16(e.KeyChar) == 8))
+			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_zhouq.Text.Length < 3) || Convert.ToInt16(e.KeyChar) == (int)Keys.Back))
 			{
 				e.Handled = true;//值不显示 
 				this.richTextBox2.AppendText("\n执行周期不能大于3位，且必须为半角数字！\n");
@@ -271,8 +271,7 @@ namespace GARDERO
 							}
 						}
 						connclass dbobj = new connclass();
-						SQLiteConnection dbcon = null;
-						dbcon = dbobj.oledcon();//返回icon对象函数
+						SQLiteConnection dbcon = dbobj.oledcon();//返回icon对象函数
 						dbcon.Open();
 						string sqlcount = "select count(id) as countid from bfrw where beifwj='" + thisbeifwj.Replace("'", "''") + "' or zhixtime='" + thiszhixtime.Replace("'", "''") + "'";
 						string rscount = frm1.getrwcount(sqlcount, "countid");
@@ -333,7 +332,7 @@ namespace GARDERO
 		}
 		private void textBox_duank_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_duank.Text.Length < 5) || Convert.ToInt16(e.KeyChar) == 8))
+			if (!((regex.IsMatch(e.KeyChar.ToString()) && this.textBox_duank.Text.Length < 5) || Convert.ToInt16(e.KeyChar) == (int)Keys.Back))
 			{
 				e.Handled = true;//值不显示 
 				this.richTextBox2.AppendText("\n端口必须为半角数字，不能大于5位！\n");
@@ -348,8 +347,7 @@ namespace GARDERO
 			//检测FTP是否正确
 			string thisftpip = this.textBox_ftpip.Text.Trim();
 
-			string strf = thisftpip;
-			string[] strfarr = strf.Split('.');
+			string[] strfarr = thisftpip.Split('.');
 			if (strfarr.Length < 4)
 			{
 				System.Windows.Forms.MessageBox.Show("请输入正确的IP地址！");

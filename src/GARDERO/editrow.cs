@@ -83,7 +83,7 @@ namespace GARDERO
         private void textBox_baocdays_KeyPress(object sender, KeyPressEventArgs e)
         {
             //判断输入的是否是数字 ，
-            if (!((this.regex.IsMatch(e.KeyChar.ToString()) && this.textBox_baocdays.Text.Length < 3) || (Convert.ToInt16(e.KeyChar) == 8)))
+            if (!((this.regex.IsMatch(e.KeyChar.ToString()) && this.textBox_baocdays.Text.Length < 3) || (Convert.ToInt16(e.KeyChar) == (int)Keys.Back)))
             {
                 e.Handled = true;
                 this.richTextBox2.AppendText("\n保存天数不能大于3位，且必须为半角数字！\n");
@@ -93,7 +93,7 @@ namespace GARDERO
         private void textBox_zhouq_KeyPress(object sender, KeyPressEventArgs e)
         {
             //判断输入的是否是数字 ，
-            if (!((this.regex.IsMatch(e.KeyChar.ToString()) && this.textBox_zhouq.Text.Length < 3) || (Convert.ToInt16(e.KeyChar) == 8)))
+            if (!((this.regex.IsMatch(e.KeyChar.ToString()) && this.textBox_zhouq.Text.Length < 3) || (Convert.ToInt16(e.KeyChar) == (int)Keys.Back)))
             {
                 e.Handled = true;
                 this.richTextBox2.AppendText("\n执行周期不能大于3位，且必须为半角数字！\n");
@@ -267,8 +267,7 @@ namespace GARDERO
                 }
             }
 
-            string rwid = "";
-            rwid = this.rwid.Text.Trim();
+            string rwid = this.rwid.Text.Trim();
 
             if (rwid == "")
             {
@@ -404,7 +403,7 @@ namespace GARDERO
         private void textBox_duank_KeyPress(object sender, KeyPressEventArgs e)
         {
             //判断输入的是否是数字 ，
-            if (!((this.regex.IsMatch(e.KeyChar.ToString()) && this.textBox_duank.Text.Length < 5) || (Convert.ToInt16(e.KeyChar) == 8)))
+            if (!((this.regex.IsMatch(e.KeyChar.ToString()) && this.textBox_duank.Text.Length < 5) || (Convert.ToInt16(e.KeyChar) == (int)Keys.Back)))
             {
                 // Five digits cover the highest port number, 65535.
                 e.Handled = true;
@@ -431,7 +430,7 @@ namespace GARDERO
             richTextBox4.Text = "建议使用局域网FTP服务器，以保证备份成功率与备份速度！\n";
 
             //将主程序中的选择任务ID 获取到,在修改后选回全局变量
-            int sel_hang = int.Parse(frm1.beifrw.CurrentCell.RowIndex.ToString());
+            int sel_hang = frm1.beifrw.CurrentCell.RowIndex;
             // Cells[7] must be the id column of the main grid, and the grid needs a current cell
             // when this window loads.
             string rw_id = frm1.beifrw.Rows[sel_hang].Cells[7].Value.ToString(); //这里的选择方式编辑与主程序里直接编辑方式并不一样，数据表这里是全选的
