@@ -247,17 +247,16 @@ namespace GARDERO.allclass
         public void runzip()
         {
             string onethispath = this.bfurls_;
-            string diskpath;
             string thisdisk = this.bdurls_;//路径
             int beiftype = this.wjorml_;
             int days = this.baocdays_;
-            diskpath = this.bendorftp_;//备份类型
+            string bendorftp = this.bendorftp_;//备份类型
             string ip = this.ftpip_;
             string username = this.ftpuser_;
             string password = this.ftppwd_;
             string port = this.ftpnum_;
             string rwid = this.rwid_;
-            int beaddays = this.beifzhouq_;
+            int beifzhouq = this.beifzhouq_;
             string mysql_selone = "select lastbftime from bfrw where id='" + (rwid ?? "").Replace("'", "''") + "'";
             string lastbftime = getonebyid(mysql_selone);
             // An empty target folder sends archives to the staging folder.
@@ -279,7 +278,7 @@ namespace GARDERO.allclass
             }
             else
             {
-                backlastdt = Convert.ToDateTime(lastbftime).AddDays(beaddays);//上次备份时间基础上加一个周期
+                backlastdt = Convert.ToDateTime(lastbftime).AddDays(beifzhouq);//上次备份时间基础上加一个周期
             }
             // Example: period 1 day, last run 2 days ago. backlastdt is 1 day ago, datef is
             // negative, so the backup runs.
@@ -288,7 +287,7 @@ namespace GARDERO.allclass
             {
                 // Set once the archive is written, or uploaded for FTP.
                 bool backedup = false;
-                if (diskpath == "本地计算机")
+                if (bendorftp == "本地计算机")
                 {
                 if (beiftype == 1)
                 {
@@ -372,7 +371,7 @@ namespace GARDERO.allclass
 
                 }
                 }
-                else if (diskpath == "FTP服务器")
+                else if (bendorftp == "FTP服务器")
                 {
                     if (beiftype == 1)
                     {
